@@ -1,0 +1,26 @@
+using System;
+using Ivi.Visa;
+using NationalInstruments.Visa;
+
+namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
+{
+    /// <summary>
+    /// GPIB接口
+    /// </summary>
+    class GPIBPortOperator : PortOperatorBase, IPortType
+    {
+        public GPIBPortOperator(string address)
+            : base((IMessageBasedSession)(new GpibSession(address)), address)
+        {
+            // The match ignores case and accepts GPIB anywhere in the address; the session already
+            // exists at this point.
+            if (!address.ToUpper().Contains("GPIB"))
+                throw new ArgumentException("该地址不含GPIB字样");
+        }
+        public Ulitity.PortType PortType
+        {
+            get { return Ulitity.PortType.GPIB; }
+        }
+    }
+
+}

@@ -1,0 +1,25 @@
+using System;
+using Ivi.Visa;
+using NationalInstruments.Visa;
+
+namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
+{
+    /// <summary>
+    /// LAN接口
+    /// </summary>
+    class LANPortOperator : PortOperatorBase, IPortType
+    {
+        public LANPortOperator(string address)
+            : base((IMessageBasedSession)(new TcpipSession(address)), address)
+        {
+            // The match ignores case and accepts TCPIP anywhere in the address; the base call has
+            // already created the session.
+            if (!address.ToUpper().Contains("TCPIP"))
+                throw new ArgumentException("该地址不含TCPIP字样");
+        }
+        public Ulitity.PortType PortType
+        {
+            get { return Ulitity.PortType.LAN; }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using Ivi.Visa;
+using NationalInstruments.Visa;
+
+namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
+{
+    /// <summary>
+    /// USB接口
+    /// </summary>
+    class USBPortOperator:PortOperatorBase,IPortType
+    {
+        /// <summary>
+        /// The base call creates the UsbSession before this check runs, so a non-USB address fails
+        /// only afterwards.
+        /// </summary>
+        public USBPortOperator(string address)
+            : base((IMessageBasedSession)(new UsbSession(address)), address)
+        {
+            if (!address.ToUpper().Contains("USB"))
+                throw new ArgumentException("该地址不含USB字样");
+        }
+        public Ulitity.PortType PortType
+        {
+            get { return Ulitity.PortType.USB; }
+        }
+    }
+}
