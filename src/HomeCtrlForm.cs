@@ -122,7 +122,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
             lock (this.obj)
             {
                 this.label_clockStatus.Text = FreshStatus.clockStatus;
-                this.label_receiverStatus.Text = StatusCtrlForm.receiverStatus;
+                this.label_receiverStatus.Text = FreshStatus.receiverStatus;
             }
         }
 

@@ -78,11 +78,12 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase
                 // Throws if openDb was never called, since the field starts null; that case is
                 // only logged.
                 mySqlConnect.Close();
+                result = 0;
             }
             catch (MySqlException se)
             {
-                // A MySQL error returns its error code; any other outcome, including success,
-                // returns -1, so the result cannot signal success.
+                // A MySQL error returns its error code, any other failure -1, and a successful
+                // close 0.
                 result = se.ErrorCode;
             }
             catch (Exception ex)

@@ -1,3 +1,5 @@
+using Raldeza.Renvovio.RbFreqStandMeasure.control;
+
 namespace Raldeza.Renvovio.RbFreqStandMeasure.info
 {
     partial class ExportDlg

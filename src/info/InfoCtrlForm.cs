@@ -6,20 +6,15 @@ using System.Data;
 using System.IO;
 using System.Media;
 using Raldeza.Renvovio.RbFreqStandMeasure.control;
-using Raldeza.Renvovio.RbFreqStandMeasure.Model;
-using Raldeza.Renvovio.RbFreqStandMeasure.print;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service;
-using Raldeza.Renvovio.RbFreqStandMeasure.stability;
 using Raldeza.Renvovio.RbFreqStandMeasure.Tools;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Model;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Dto;
 using DevComponents.DotNetBar;
 using Raldeza.Renvovio.RbFreqStandMeasure.counter;
-using Raldeza.Renvovio.RbFreqStandMeasure.io;
 using System.Text;
 using Newtonsoft.Json.Linq;
-using Raldeza.Renvovio.RbFreqStandMeasure.phasenoise;
 using DevComponents.DotNetBar.Controls;
 
 namespace Raldeza.Renvovio.RbFreqStandMeasure.info

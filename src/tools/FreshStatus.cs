@@ -9,7 +9,6 @@ using System.Reflection;
 using Raldeza.Renvovio.RbFreqStandMeasure.Tools;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Raldeza.Renvovio.RbFreqStandMeasure.Model;
 
 namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
 {

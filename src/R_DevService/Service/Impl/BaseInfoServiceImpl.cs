@@ -1,8 +1,8 @@
-using Raldeza.Renvovio.RbFreqStandMeasure.Interface.R_DevService;
 using Raldeza.Renvovio.RbFreqStandMeasure.Manage.R_DevService;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Dto;
 using Raldeza.Renvovio.RbFreqStandMeasure.Service.R_DevService;
 using Raldeza.Renvovio.RbFreqStandMeasure.Tools;
+using Raldeza.Renvovio.RbFreqStandMeasure.tools;
 using Newtonsoft.Json;
 using System;
 using System.Net.Sockets;
@@ -22,6 +22,24 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl
 
             try
             {
+                BaseInfo baseInfo = new BaseInfo();
+                baseInfo.AtomicClocksStatus = FreshStatus.clockStatus;
+                baseInfo.ReceiverStatus = FreshStatus.receiverStatus;
+                baseStateDto.BaseInfo = baseInfo;
+
+                BaseTime baseTime = new BaseTime();
+                baseTime.Date = FreshStatus.date;
+                baseTime.Time = FreshStatus.time;
+                baseTime.Mjd = FreshStatus.mjd;
+                baseStateDto.BaseTime = baseTime;
+
+                BasePosition basePosition = new BasePosition();
+                basePosition.Lat = FreshStatus.lat;
+                basePosition.Lng = FreshStatus.lng;
+                basePosition.X = FreshStatus.x;
+                basePosition.Y = FreshStatus.y;
+                basePosition.Z = FreshStatus.z;
+                baseStateDto.BasePosition = basePosition;
             }
             catch (Exception e)
             {
