@@ -1,6 +1,7 @@
 using Raldeza.Renvovio.RbFreqStandMeasure.counter;
 using Raldeza.Renvovio.RbFreqStandMeasure.info;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -15,6 +16,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
         private readonly Color navBackColor = Color.FromArgb(63, 132, 215);
         private readonly Color navSelectedColor = Color.FromArgb(47, 111, 198);
         private readonly Control[] pages;
+        private bool infoShown = false;
 
         public MainForm()
         {
@@ -32,6 +34,13 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
             Button[] navButtons = { btnHome, btnInfo, btnStatus, btnCounter };
             panel_content.Controls.Clear();
             panel_content.Controls.Add(pages[index]);
+            // Mono 的表格在创建句柄时重新绑定数据源，列的隐藏和宽度设置随之丢失，
+            // 仪器信息页的列表在构造时已加载，所以首次显示后重新加载
+            if (index == 1 && !infoShown)
+            {
+                infoShown = true;
+                ((InfoCtrlForm)pages[index]).LoadDevList(new JObject());
+            }
             for (int i = 0; i < navButtons.Length; i++)
             {
                 navButtons[i].BackColor = i == index ? navSelectedColor : navBackColor;
