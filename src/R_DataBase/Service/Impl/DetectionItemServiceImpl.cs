@@ -88,9 +88,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                 {
                     if (reader.Read())
                     {
-                        // The value is read as text and converted to Int64. If no row is read,
-                        // detectionId stays -1.
-                        detectionId = Convert.ToInt64(reader.GetString(0));
+                        // The value is converted to Int64. If no row is read, detectionId stays
+                        // -1.
+                        detectionId = Convert.ToInt64(reader.GetValue(0));
                     }
                     reader.Close();
                 }
@@ -435,10 +435,10 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                         // Id is converted with ToInt32, while DeviceId uses ToInt64. An ID above
                         // Int32.MaxValue throws OverflowException, and that exception is not
                         // caught here.
-                        if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetString(0));
-                        if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetString(1));
-                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetString(2);
-                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetString(3);
+                        if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetValue(0));
+                        if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetValue(1));
+                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetValue(2).ToString();
+                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetValue(3).ToString();
                         if (!dr.IsDBNull(4)) detectionItem.Stability = dr.GetString(4);
                         if (!dr.IsDBNull(5)) detectionItem.Accuracy = dr.GetString(5);
                         if (!dr.IsDBNull(6)) detectionItem.BootFeature = dr.GetString(6);
@@ -509,10 +509,10 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     {
 
                         DetectionItem detectionItem = new DetectionItem();
-                        if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetString(0));
-                        if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetString(1));
-                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetString(2);
-                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetString(3);
+                        if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetValue(0));
+                        if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetValue(1));
+                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetValue(2).ToString();
+                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetValue(3).ToString();
                         if (!dr.IsDBNull(4)) detectionItem.Stability = dr.GetString(4);
                         if (!dr.IsDBNull(5)) detectionItem.Accuracy = dr.GetString(5);
                         if (!dr.IsDBNull(6)) detectionItem.BootFeature = dr.GetString(6);
@@ -572,10 +572,10 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     {
 
                         DetectionItem detectionItem = new DetectionItem();
-                        if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetString(0));
-                        if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetString(1));
-                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetString(2);
-                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetString(3);
+                        if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetValue(0));
+                        if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetValue(1));
+                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetValue(2).ToString();
+                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetValue(3).ToString();
                         if (!dr.IsDBNull(4)) detectionItem.Stability = dr.GetString(4);
                         if (!dr.IsDBNull(5)) detectionItem.Accuracy = dr.GetString(5);
                         if (!dr.IsDBNull(6)) detectionItem.BootFeature = dr.GetString(6);
@@ -630,10 +630,10 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     while (dr.Read())
                     {
                         detectionItem = new DetectionItem();
-                        if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetString(0));
-                        if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetString(1));
-                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetString(2);
-                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetString(3);
+                        if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetValue(0));
+                        if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetValue(1));
+                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetValue(2).ToString();
+                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetValue(3).ToString();
                         if (!dr.IsDBNull(4)) detectionItem.Stability = dr.GetString(4);
                         if (!dr.IsDBNull(5)) detectionItem.Accuracy = dr.GetString(5);
                         if (!dr.IsDBNull(6)) detectionItem.BootFeature = dr.GetString(6);

@@ -148,9 +148,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                         // order ID, DEVICE_ID, LOG_TIME, FREQUENCY, DETECTION_ITEM. Reordering the
                         // table columns would fill the wrong fields. A NULL column leaves that
                         // field at its default value.
-                        if (!reader.IsDBNull(0)) detection.Id = Convert.ToInt64(reader.GetString(0));
-                        if (!reader.IsDBNull(1)) detection.DeviceId = Convert.ToInt64(reader.GetString(1));
-                        if (!reader.IsDBNull(2)) detection.LogTime = reader.GetString(2);
+                        if (!reader.IsDBNull(0)) detection.Id = Convert.ToInt64(reader.GetValue(0));
+                        if (!reader.IsDBNull(1)) detection.DeviceId = Convert.ToInt64(reader.GetValue(1));
+                        if (!reader.IsDBNull(2)) detection.LogTime = reader.GetValue(2).ToString();
                         if (!reader.IsDBNull(3)) detection.Frequency = reader.GetString(3);
                         if (!reader.IsDBNull(4)) detection.DetectionItem = reader.GetString(4);
                         detecList.Add(detection);
