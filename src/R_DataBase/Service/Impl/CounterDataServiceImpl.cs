@@ -327,9 +327,10 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                             d.Value = dr.GetString(3);
                         if (!dr.IsDBNull(4))
                             d.Sensitivity = dr.GetString(4);
-                        // LOG_TIME is kept as the string the reader gives back, not as a DateTime.
+                        // LOG_TIME is kept as text in the form add writes (yyyy-MM-dd HH:mm:ss), not as a
+                        // DateTime.
                         if (!dr.IsDBNull(5))
-                            d.LogTime = dr.GetValue(5).ToString();
+                            d.LogTime = dr.GetDateTime(5).ToString("yyyy-MM-dd HH:mm:ss");
                         if (!dr.IsDBNull(6))
                             d.DetecType = dr.GetString(6);
 

@@ -437,8 +437,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                         // caught here.
                         if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetValue(0));
                         if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetValue(1));
-                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetValue(2).ToString();
-                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetValue(3).ToString();
+                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetDateTime(2).ToString("yyyy-MM-dd HH:mm:ss");
+                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetDateTime(3).ToString("yyyy-MM-dd HH:mm:ss");
                         if (!dr.IsDBNull(4)) detectionItem.Stability = dr.GetString(4);
                         if (!dr.IsDBNull(5)) detectionItem.Accuracy = dr.GetString(5);
                         if (!dr.IsDBNull(6)) detectionItem.BootFeature = dr.GetString(6);
@@ -511,8 +511,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                         DetectionItem detectionItem = new DetectionItem();
                         if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetValue(0));
                         if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetValue(1));
-                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetValue(2).ToString();
-                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetValue(3).ToString();
+                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetDateTime(2).ToString("yyyy-MM-dd HH:mm:ss");
+                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetDateTime(3).ToString("yyyy-MM-dd HH:mm:ss");
                         if (!dr.IsDBNull(4)) detectionItem.Stability = dr.GetString(4);
                         if (!dr.IsDBNull(5)) detectionItem.Accuracy = dr.GetString(5);
                         if (!dr.IsDBNull(6)) detectionItem.BootFeature = dr.GetString(6);
@@ -574,8 +574,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                         DetectionItem detectionItem = new DetectionItem();
                         if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetValue(0));
                         if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetValue(1));
-                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetValue(2).ToString();
-                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetValue(3).ToString();
+                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetDateTime(2).ToString("yyyy-MM-dd HH:mm:ss");
+                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetDateTime(3).ToString("yyyy-MM-dd HH:mm:ss");
                         if (!dr.IsDBNull(4)) detectionItem.Stability = dr.GetString(4);
                         if (!dr.IsDBNull(5)) detectionItem.Accuracy = dr.GetString(5);
                         if (!dr.IsDBNull(6)) detectionItem.BootFeature = dr.GetString(6);
@@ -632,8 +632,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                         detectionItem = new DetectionItem();
                         if (!dr.IsDBNull(0)) detectionItem.Id = Convert.ToInt32(dr.GetValue(0));
                         if (!dr.IsDBNull(1)) detectionItem.DeviceId = Convert.ToInt64(dr.GetValue(1));
-                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetValue(2).ToString();
-                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetValue(3).ToString();
+                        if (!dr.IsDBNull(2)) detectionItem.StartTime = dr.GetDateTime(2).ToString("yyyy-MM-dd HH:mm:ss");
+                        if (!dr.IsDBNull(3)) detectionItem.EndTime = dr.GetDateTime(3).ToString("yyyy-MM-dd HH:mm:ss");
                         if (!dr.IsDBNull(4)) detectionItem.Stability = dr.GetString(4);
                         if (!dr.IsDBNull(5)) detectionItem.Accuracy = dr.GetString(5);
                         if (!dr.IsDBNull(6)) detectionItem.BootFeature = dr.GetString(6);

@@ -150,7 +150,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                         // field at its default value.
                         if (!reader.IsDBNull(0)) detection.Id = Convert.ToInt64(reader.GetValue(0));
                         if (!reader.IsDBNull(1)) detection.DeviceId = Convert.ToInt64(reader.GetValue(1));
-                        if (!reader.IsDBNull(2)) detection.LogTime = reader.GetValue(2).ToString();
+                        if (!reader.IsDBNull(2)) detection.LogTime = reader.GetDateTime(2).ToString("yyyy-MM-dd HH:mm:ss");
                         if (!reader.IsDBNull(3)) detection.Frequency = reader.GetString(3);
                         if (!reader.IsDBNull(4)) detection.DetectionItem = reader.GetString(4);
                         detecList.Add(detection);
