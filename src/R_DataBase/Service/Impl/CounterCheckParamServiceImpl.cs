@@ -155,7 +155,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     {
                         // Columns are read by position, so the table's column order must match ID
                         // followed by the ten parameters as inserted.
-                        if (!Reader.IsDBNull(0)) counterCheckParam.Id = Convert.ToInt32(Reader.GetString(0));
+                        if (!Reader.IsDBNull(0)) counterCheckParam.Id = Convert.ToInt32(Reader.GetValue(0));
                         if (!Reader.IsDBNull(1)) counterCheckParam.SoOutDelay = Reader.GetString(1);
                         if (!Reader.IsDBNull(2)) counterCheckParam.SoEleFrequency = Reader.GetString(2);
 

@@ -52,10 +52,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                 {
                     if (dr.Read())
                     {
-                        // The ID is read as a string and parsed, so this needs a numeric column
-                        // value. A NULL here would make GetString throw an exception that is not a
-                        // MySqlException, and that exception is not caught.
-                        returnResult = Convert.ToInt64(dr.GetString(0));
+                        returnResult = Convert.ToInt64(dr.GetValue(0));
                         // The reader must be closed before another command runs on the same
                         // connection, because MySql.Data allows only one open reader per
                         // connection.
@@ -98,7 +95,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     using (MySqlDataReader dr = mySqlCommand.ExecuteReader())            //从数据库中读数据
                     {
                         if (dr.Read())
-                            returnResult = Convert.ToInt64(dr.GetString(0));
+                            returnResult = Convert.ToInt64(dr.GetValue(0));
                         dr.Close();
                     }
                 }
@@ -319,18 +316,18 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                         // SELECT * on the table: ID, DEVICE_ID, OUT_VALUE, VALUE, SENSITIVITY,
                         // LOG_TIME, DETEC_TYPE.
                         if (!dr.IsDBNull(0))
-                            d.Id = Convert.ToInt32(dr.GetString(0));
+                            d.Id = Convert.ToInt32(dr.GetValue(0));
                         if (!dr.IsDBNull(1))
-                            d.DeviceId = Convert.ToInt64(dr.GetString(1));
+                            d.DeviceId = Convert.ToInt64(dr.GetValue(1));
                         if (!dr.IsDBNull(2))
                             d.OutValue = dr.GetString(2);
                         if (!dr.IsDBNull(3))
                             d.Value = dr.GetString(3);
                         if (!dr.IsDBNull(4))
                             d.Sensitivity = dr.GetString(4);
-                        // LOG_TIME is kept as the string the reader gives back, not as a DateTime.
+                        // LOG_TIME is given as text in the form add writes it.
                         if (!dr.IsDBNull(5))
-                            d.LogTime = dr.GetString(5);
+                            d.LogTime = dr.GetDateTime(5).ToString("yyyy-MM-dd HH:mm:ss");
                         if (!dr.IsDBNull(6))
                             d.DetecType = dr.GetString(6);
 

@@ -40,9 +40,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     while (Reader.Read())
                     {
                         CounterDetecInit counterDetecInit = new CounterDetecInit();
-                        // Column 0 is read as text and parsed, so a non-numeric ID throws a
-                        // FormatException, which this catch does not handle.
-                        if (!Reader.IsDBNull(0)) counterDetecInit.Id = Convert.ToInt32(Reader.GetString(0));
+                        if (!Reader.IsDBNull(0)) counterDetecInit.Id = Convert.ToInt32(Reader.GetValue(0));
                         if (!Reader.IsDBNull(1)) counterDetecInit.Frequency = Reader.GetString(1);
                         if (!Reader.IsDBNull(2)) counterDetecInit.Cycle = Reader.GetString(2);
                         litCounterDetecInit.Add(counterDetecInit);
@@ -92,9 +90,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     // Only the first match is used when duplicates exist.
                     if (Reader.Read())
                     {
-                        // Convert.ToInt64 parses the text form; e.g. ID 12 gives 12 and leads to
-                        // the UPDATE branch.
-                        id = Convert.ToInt64(Reader.GetString(0));
+                        id = Convert.ToInt64(Reader.GetValue(0));
                     }
                     Reader.Close();
                 }

@@ -91,9 +91,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                             // GENERATOR_IP, SIGNAL_SOURCE_IP, so changing the table's column order
                             // breaks this mapping.
                             if (!dr.IsDBNull(0))
-                                counterParam.Id = Convert.ToInt32(dr.GetString(0));
+                                counterParam.Id = Convert.ToInt32(dr.GetValue(0));
                             if (!dr.IsDBNull(1))
-                                counterParam.DeviceId = Convert.ToInt32(dr.GetString(1));
+                                counterParam.DeviceId = Convert.ToInt32(dr.GetValue(1));
                             if (!dr.IsDBNull(2))
                                 counterParam.BaudRate = dr.GetString(2);
                             if (!dr.IsDBNull(3))
