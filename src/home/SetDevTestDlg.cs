@@ -7,11 +7,56 @@ using DevComponents.DotNetBar.Controls;
 
 namespace Raldeza.Renvovio.RbFreqStandMeasure.home
 {
+    /// <summary>
+    /// 开始检测弹框：为待检测仪器选择通道、检测时间和检测项目
+    /// </summary>
     public partial class SetDevTestDlg : Form
     {
         public Action HideMaskAction { get; set; }
+        //仪器id
         public int deviceId;
-        public TextBoxX text_devName = new TextBoxX(), text_devType = new TextBoxX(), text_devCode = new TextBoxX(), text_customerName = new TextBoxX(), text_customerDev = new TextBoxX();
+
+        public SetDevTestDlg()
+        {
+            InitializeComponent();
+            // 先关闭弹框再关闭蒙板：Mono 下模态弹框打开时蒙板被禁用，禁用的窗口不响应 Close()
+            HideMaskAction = Close;
+        }
+
+        /// <summary>
+        /// 通道下拉框选中项显示到通道输入框
+        /// </summary>
+        private void comboBox_channelNo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            text_channelNo.Text = comboBox_channelNo.Text;
+        }
+
+        private void btn_downChannelNo_Click(object sender, EventArgs e)
+        {
+            comboBox_channelNo.DroppedDown = true;
+        }
+
+        /// <summary>
+        /// 开始检测：保存检测项，刷新首页通道状态和待检测设备列表（回到第1页）
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            startDetection(this, deviceId, timePicker_startTime.Value, timePicker_endTime.Value, text_channelNo.Text);
+            HomeCtrlForm.homeCtrlForm.LoadChannelStatus();
+            HomeCtrlForm.homeCtrlForm.currentPage = 1;
+            HomeCtrlForm.homeCtrlForm.LoadDevToBeTested();
+            HideMaskAction();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            HideMaskAction();
+        }
+
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            HideMaskAction();
+        }
 
         /// <summary>
         /// 按弹框中勾选的检测项（checkBox_accuracy、checkBox_stability、checkBox_bootFeature、checkBox_ageRate，
