@@ -1101,7 +1101,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
             this.dataGridView_Channel.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView_Channel_CellDoubleClick_1);
             this.dataGridView_Channel.RowPostPaint += new DataGridViewRowPostPaintEventHandler(this.dataGridView_Channel_RowPostPaint_1);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
+            // No font scaling: the indicator panels must stay where the column widths set in
+            // LoadChannelStatus put their columns (under Mono the font scaling moved them).
+            base.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.FromArgb(0xe8, 0xea, 0xee);
             base.Controls.Add(this.panel_toTestDev);
             base.Controls.Add(this.panelBase);
