@@ -9,6 +9,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
     /// </summary>
     public class MaskForm : Form
     {
+        private const int WM_CLOSE = 0x0010;
+
         public MaskForm(Point location, Size size)
         {
             this.FormBorderStyle = FormBorderStyle.None;
@@ -18,6 +20,18 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
             this.Size = size;
             this.BackColor = Color.Gray;
             this.Opacity = 0.5;
+        }
+
+        /// <summary>
+        /// 模态弹框打开时蒙板被禁用（Mono 下禁用的窗口不响应关闭），关闭前先启用蒙板
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == WM_CLOSE)
+            {
+                this.Enabled = true;
+            }
+            base.WndProc(ref m);
         }
 
         /// <summary>

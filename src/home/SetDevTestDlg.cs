@@ -19,8 +19,6 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.home
         public SetDevTestDlg()
         {
             InitializeComponent();
-            // 先关闭弹框再关闭蒙板：Mono 下模态弹框打开时蒙板被禁用，禁用的窗口不响应 Close()
-            HideMaskAction = Close;
         }
 
         /// <summary>
