@@ -47,7 +47,7 @@ def clock(fd, status_file):
                 received, opened, sent = b'', True, None
         with open(status_file) as f:
             code = f.read().strip()
-        if opened and code != sent:
+        if opened and code and code != sent:  # empty while the file is being rewritten
             now = datetime.datetime.utcnow()
             os.write(fd, sentence('PRBST,%s,%s,0,0,0,0,0,0,%s,0' % (now.strftime('%H%M%S'), now.strftime('%d%m%y'), code)).encode())
             sent = code

@@ -22,8 +22,9 @@ done
 for device in clock satellite; do
   port=$(sed -n "s/.*key=\"$device\" value=\"\([^ \"]*\).*/\1/p" src/App.config)
   rm -f "$port" "$port.device"
-  # wait-slave: nothing flows before the program opens its end, so it reads no stale sentences
-  socat pty,raw,echo=0,wait-slave,link="$port" pty,raw,echo=0,link="$port.device" </dev/null >>/tmp/rbfs/devices.log 2>&1 &
+  # wait-slave: nothing flows before the program first opens its end, so it reads no stale
+  # sentences; ignoreeof: the line outlives a process that opens and closes that end
+  socat pty,raw,echo=0,wait-slave,ignoreeof,link="$port" pty,raw,echo=0,link="$port.device" </dev/null >>/tmp/rbfs/devices.log 2>&1 &
   echo $! >> /tmp/rbfs/devices.pid
   while [ ! -L "$port" ]; do sleep 0.1; done
   python3 stubs/serial/feeder.py $device "$port.device" --status-file "$RBFS_CLOCK_STATUS" \
