@@ -68,11 +68,11 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
         {
             new HomeCtrlForm();
             Pump(() => FreshStatus.portClock.IsOpen);
-            Thread.Sleep(1000);
             // the program's own once-a-minute read stays out of the way of the reads below
             ((System.Threading.Timer)typeof(FreshStatus).GetField("timerClock", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Change(60000, 60000);
             MethodInfo exeClock = typeof(FreshStatus).GetMethod("exeClock", BindingFlags.NonPublic | BindingFlags.Static);
-            exeClock.Invoke(null, new object[] { null });
+            Thread.Sleep(2000);
+            exeClock.Invoke(null, new object[] { null });   // takes the answer to <OPNRS232>, or what the first read left of it
             foreach (string[] step in new[] { new[] { "1", "预热" }, new[] { "2", "自由运动" }, new[] { "3", "捕获" }, new[] { "5", "慢锁" }, new[] { "6", "慢锁" }, new[] { "7", "保持" }, new[] { "4", "快锁" } })
             {
                 File.WriteAllText(Environment.GetEnvironmentVariable("RBFS_CLOCK_STATUS"), step[0]);
