@@ -35,8 +35,6 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
         public AddDevDlg()
         {
             InitializeComponent();
-            // 先关闭弹框再关闭蒙板：Mono 下模态弹框打开时蒙板被禁用，禁用的窗口不响应 Close()
-            HideMaskAction = Close;
             HomeCtrlForm.homeCtrlForm.refreshChannelList();
             comboBox_channelNo.Items.Add("");
             comboBox_channelNo.Items.AddRange(HomeCtrlForm.channelFreeList.ToArray());

@@ -21,8 +21,6 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
         public DetailDlg(long devId)
         {
             InitializeComponent();
-            // 先关闭弹框再关闭蒙板：Mono 下模态弹框打开时蒙板被禁用，禁用的窗口不响应 Close()
-            HideMaskAction = Close;
             this.devId = devId;
         }
 

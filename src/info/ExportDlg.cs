@@ -52,8 +52,6 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
         public ExportDlg(long devId)
         {
             InitializeComponent();
-            // 先关闭弹框再关闭蒙板：Mono 下模态弹框打开时蒙板被禁用，禁用的窗口不响应 Close()
-            HideMaskAction = Close;
             this.deviceId = devId;
         }
 
@@ -372,7 +370,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
             // partly written.
             sw.Close();
             MessageBox.Show("导出成功,存放位置：" + exportFile);
-            // Closes the dialog, then its mask through the host's callback.
+            // Closes the dialog through the host's callback. The callback must be set before the
+            // dialog is shown, or every close button throws.
             HideMaskAction();
         }
     }
