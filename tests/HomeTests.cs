@@ -72,12 +72,6 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
             return id;
         }
 
-        private static void Check(Form dlg, params string[] names)
-        {
-            foreach (string name in names)
-                Ui.Find<CheckBox>(dlg, name).Checked = true;
-        }
-
         private static object Item(string column, long deviceId)
         {
             return Database.Scalar("SELECT " + column + " FROM r_detection_item WHERE DEVICE_ID=@p0", deviceId);
@@ -155,7 +149,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
                 channels.SelectedItem = "4";
                 Assert.Equal("4", Ui.Find<TextBoxX>(dlg, "text_channelNo").Text);
                 Ui.Find<DateTimePicker>(dlg, "timePicker_endTime").Value = new DateTime(2026, 3, 2, 9, 0, 0);
-                Check(dlg, "checkBox_accuracy", "checkBox_stability", "checkBox10s", "checkBox100s");
+                Ui.Check(dlg, "checkBox_accuracy", "checkBox_stability", "checkBox10s", "checkBox100s");
                 Ui.Find<Button>(dlg, "btnSave").PerformClick();
             });
             Call("tableToBeTested_CellDoubleClick", table, new DataGridViewCellEventArgs(1, 1));
@@ -180,7 +174,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
                 Assert.Equal("2", Ui.Find<TextBoxX>(dlg, "text_channelNo").Text);
                 Ui.Find<ComboBox>(dlg, "comboBox_dev").SelectedIndex = 1;
                 Assert.Equal("A-01", ((SetDevTestDlg)dlg).text_devCode.Text);
-                Check(dlg, "checkBox_ageRate", "checkBox1s");
+                Ui.Check(dlg, "checkBox_ageRate", "checkBox1s");
                 Ui.Find<Button>(dlg, "btnSave").PerformClick();
             });
             Call("cellDoubleClick", 1);
@@ -242,7 +236,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
         {
             long id = Database.AddDevice("铷钟A", "A-01");
             SetDevTestDlg dlg = new SetDevTestDlg();
-            Check(dlg, "checkBox1s", "checkBox20s", "checkBox_bootFeature");
+            Ui.Check(dlg, "checkBox1s", "checkBox20s", "checkBox_bootFeature");
             SetDevTestDlg.startDetection(dlg, id, DateTime.Now, DateTime.Now, "5");
             Assert.Equal("-3|-3|-2|-3||-3|-3|-3|-3", Item("CONCAT_WS('|',STABILITY,ACCURACY,BOOT_FEATURE,AGE_RATE,STABILITY_INTERVAL,STABILITY_1,STABILITY_10,STABILITY_20,STABILITY_100)", id));
         }

@@ -119,12 +119,6 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
                 Ui.Find<Control>(dlg, nameValues[i]).Text = nameValues[i + 1];
         }
 
-        private static void Check(Form dlg, params string[] names)
-        {
-            foreach (string name in names)
-                Ui.Find<CheckBox>(dlg, name).Checked = true;
-        }
-
         private static long Id(string code)
         {
             return Convert.ToInt64(Database.Scalar("SELECT ID FROM r_device WHERE DEV_CODE=@p0", code));
@@ -167,7 +161,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
                 ComboBox channels = Ui.Find<ComboBox>(dlg, "comboBox_channelNo");
                 offered = channels.Items.Cast<object>().ToArray();
                 channels.SelectedItem = "3";
-                Check(dlg, "checkBox_accuracy", "checkBox_stability", "checkBox100s");
+                Ui.Check(dlg, "checkBox_accuracy", "checkBox_stability", "checkBox100s");
                 ((AddDevDlg)dlg).btnSave.PerformClick();
             });
 
@@ -194,7 +188,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
                 Assert.True(((AddDevDlg)dlg).groupBox1.Enabled && ((AddDevDlg)dlg).groupBox2.Enabled);
                 Set(dlg, "inputDevModel", "XHTF-2");
                 Ui.Find<ComboBox>(dlg, "comboBox_channelNo").SelectedItem = "4";
-                Check(dlg, "checkBox_ageRate");
+                Ui.Check(dlg, "checkBox_ageRate");
                 ((AddDevDlg)dlg).btnSave.PerformClick();
             });
             Assert.Equal("XHTF-2|2|4", Row("DEV_MODEL,STATUSID,CHANNEL", "r_device", idle));

@@ -49,6 +49,12 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
             return form => Buttons(form).First(b => b.Text == buttonText).PerformClick();
         }
 
+        public static void Check(Control root, params string[] checkBoxNames)
+        {
+            foreach (string name in checkBoxNames)
+                Find<CheckBox>(root, name).Checked = true;
+        }
+
         public static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true)[0];
