@@ -1,7 +1,6 @@
 using Raldeza.Renvovio.RbFreqStandMeasure.counter;
 using Raldeza.Renvovio.RbFreqStandMeasure.info;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase;
-using Newtonsoft.Json.Linq;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -16,7 +15,6 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
         private readonly Color navBackColor = Color.FromArgb(63, 132, 215);
         private readonly Color navSelectedColor = Color.FromArgb(47, 111, 198);
         private readonly Control[] pages;
-        private bool infoShown = false;
 
         public MainForm()
         {
@@ -34,12 +32,18 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
             Button[] navButtons = { btnHome, btnInfo, btnStatus, btnCounter };
             panel_content.Controls.Clear();
             panel_content.Controls.Add(pages[index]);
-            // Mono 的表格在创建句柄时重新绑定数据源，列的隐藏和宽度设置随之丢失，
-            // 仪器信息页的列表在构造时已加载，所以首次显示后重新加载
-            if (index == 1 && !infoShown)
+            // 导航栏切换页面时重新加载首页和仪器信息页，显示当前状态（首页首次显示时由其Load加载）
+            if (index == 0 && pages[0].Created)
             {
-                infoShown = true;
-                ((InfoCtrlForm)pages[index]).LoadDevList(new JObject());
+                HomeCtrlForm home = (HomeCtrlForm)pages[0];
+                home.LoadChannelStatus();
+                home.currentPage = 1;
+                home.LoadDevToBeTested();
+            }
+            else if (index == 1)
+            {
+                InfoCtrlForm info = (InfoCtrlForm)pages[1];
+                info.LoadDevList(info.condition);
             }
             for (int i = 0; i < navButtons.Length; i++)
             {

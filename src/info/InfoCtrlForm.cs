@@ -70,7 +70,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
         /// Filter state shared by querying, paging, deleting and the constructor. It is empty until
         /// the first query, so the first load shows every record.
         /// </summary>
-        JObject condition = new JObject();
+        internal JObject condition = new JObject();
 
         /// <summary>
         /// 仪器服务接口类
