@@ -1,3 +1,4 @@
+using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Model;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl;
 using System;
@@ -66,9 +67,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
                 CounterDetecInit tenMHz = service.getAll()[0];
                 Assert.Equal(new[] { "10MHz", "1ms" }, new[] { tenMHz.Frequency, tenMHz.Cycle });
                 Assert.Equal(tenMHz.Id, service.addOrUpdate("10MHz", "1ms"));
-                Assert.Equal(-1, service.addOrUpdate("5MHz", "10us"));
+                long addedId = service.addOrUpdate("5MHz", "10us");
                 CounterDetecInit added = service.getAll().Last();
-                Assert.Equal("5MHz", added.Frequency);
+                Assert.Equal(new object[] { (long)added.Id, "5MHz" }, new object[] { addedId, added.Frequency });
 
                 Assert.Equal(0, service.update(added.Id, "20MHz", "50ns"));
                 CounterDetecInit changed = service.getAll().Single(p => p.Id == added.Id);
@@ -99,6 +100,18 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
                 CounterCheckParam updated = service.getCounterCheckParams();
                 Assert.Equal(added.Id, updated.Id);
                 Assert.Equal(new[] { "300", "0.2", "0.03", "3", "3", "30", "0.04", "0.000004", "0.000005", "0.06" }, Values(updated));
+
+                // before the connection was ever opened
+                MySql.Data.MySqlClient.MySqlConnection open = DbConnectService.mySqlConnect;
+                DbConnectService.mySqlConnect = null;
+                try
+                {
+                    Assert.Equal(-1, service.update(added.Id, "400", "0.2", "0.03", "3", "3", "30", "0.04", "0.000004", "0.000005", "0.06"));
+                }
+                finally
+                {
+                    DbConnectService.mySqlConnect = open;
+                }
             }
             finally
             {

@@ -50,9 +50,10 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
         }
 
         [Fact]
-        public void UpdateRewritesTheRunOfTheInstrumentOnly()
+        public void UpdateRewritesTheLatestRunOfTheInstrumentOnly()
         {
             long device = Database.AddDevice("铷钟A", "A-01");
+            long earlier = AddRun(device, "2026-01-01 08:00:00", "2026-01-01 09:00:00", "3");
             long id = AddRun(device, "2026-01-02 08:00:00", "2026-01-03 08:00:00", "3");
             long otherId = AddRun(Database.AddDevice("铯钟B", "B-01"), "2026-01-02 08:00:00", "2026-01-03 08:00:00", "4");
 
@@ -62,7 +63,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
             Assert.Equal(new[] { "-1", "5.1E-12", "-3", "-2", "1", "-2" },
                 new[] { item.Stability, item.Accuracy, item.BootFeature, item.AgeRate, item.Interval, Column("COUNTER_DETEC", id) });
             Assert.Equal(new DateTime(2026, 2, 1, 8, 0, 0), Convert.ToDateTime(item.StartTime));
-            Assert.Equal("-2", service.searchById(otherId).Stability);
+            Assert.Equal(new[] { "-2", "-2" }, new[] { service.searchById(otherId).Stability, service.searchById(earlier).Stability });
         }
 
         [Fact]

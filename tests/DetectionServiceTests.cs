@@ -32,6 +32,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
             Assert.Equal(new[] { first }, found.Take(1).Select(d => d.Id));
             Assert.All(found, d => Assert.Equal(new object[] { 1L, "1-10" }, new object[] { d.DeviceId, d.DetectionItem }));
             Assert.Equal(t, Convert.ToDateTime(found[0].LogTime));
+            Assert.Equal(new[] { "10000000.002" }, service.search(1, "1-10", "2026-01-02 08:00:05", "2026-01-02 09:00:00", 7).Select(d => d.Frequency));
         }
     }
 }

@@ -116,6 +116,11 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.counter
             bool newAddress = !text_generatorIp.ReadOnly;
             CounterCheckParam counterCheckParam = counterCheckParamService.getCounterCheckParams();
             List<CounterDetecInit> points = counterDetecInitService.getAll();
+            if (points == null)
+            {
+                MessageBox.Show("读取检测点失败！");
+                return;
+            }
             btnStart.Enabled = listBox_dev.Enabled = false;
             Thread thread = new Thread(() => runDetection(deviceId, generatorIp, counterIp, newAddress, counterCheckParam, points));
             thread.IsBackground = true;
@@ -194,7 +199,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.counter
             table.Columns.Add("测量值");
             table.Columns.Add("灵敏度(V)");
             table.Columns.Add("检测时间");
-            foreach (CounterData data in counterDataService.getHistory(deviceId, "", ""))
+            foreach (CounterData data in counterDataService.getHistory(deviceId, "", "") ?? new List<CounterData>())
                 table.Rows.Add(data.DetecType, data.OutValue, data.Value, data.Sensitivity, data.LogTime);
             dataGridView_history.DataSource = table;
         }

@@ -116,7 +116,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                 inSertbd.Dispose();
                 result = 0;
             }
-            catch (MySqlException ex)
+            catch (Exception ex)
             {
                 LogHelper.WriteErrorLog(MethodBase.GetCurrentMethod().DeclaringType,
                         "updateDeviced : " + ex.Message);

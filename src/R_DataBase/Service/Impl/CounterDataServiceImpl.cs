@@ -89,10 +89,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     mySqlCommand.Parameters.Add("@LOG_TIME", MySqlDbType.String, 20).Value = logTime;
                     mySqlCommand.Parameters.Add("@DETEC_TYPE", MySqlDbType.String, 5).Value = detecType;
                     mySqlCommand.ExecuteNonQuery();
-                    // Takes the highest ID in the whole table, not the ID of the row just
-                    // inserted. An insert from another connection in between would return that
-                    // other row's ID.
-                    strSql = "SELECT max(ID) from r_counter_data";
+                    // Takes the ID this connection's insert was given, whatever other clients
+                    // insert meanwhile.
+                    strSql = "SELECT LAST_INSERT_ID()";
                     mySqlCommand = new MySqlCommand(strSql, DbConnectService.mySqlConnect);
                     using (MySqlDataReader dr = mySqlCommand.ExecuteReader())            //从数据库中读数据
                     {
@@ -289,8 +288,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     if (result != 0)
                     {
                         LogHelper.WriteErrorLog(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType, "重连失败！");
-                        // A failed reconnect returns null, while a query error returns an empty or
-                        // partial list. Callers need to handle both cases.
+                        // A failed reconnect or a query error returns null, never a partial list.
                         return null;
                     }
                 }
@@ -343,6 +341,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
             catch (MySqlException e)
             {
                 LogHelper.WriteErrorLog(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType, "getHistory: " + e.Message);
+                resultList = null;
             }
             return resultList;
         }

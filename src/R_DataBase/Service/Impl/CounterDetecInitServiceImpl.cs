@@ -14,8 +14,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
     class CounterDetecInitServiceImpl:CounterDetecInitService
     {
         /// <summary>
-        /// On a MySQL error the partly filled list is returned; only reconnect failure returns
-        /// null.
+        /// Returns null on reconnect failure or a MySQL error, never a partly filled list.
         /// </summary>
         public List<CounterDetecInit> getAll()
         {
@@ -55,13 +54,13 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
             {
                 LogHelper.WriteErrorLog(MethodBase.GetCurrentMethod().DeclaringType,
                        "searchDevice: " + ex.Message);
+                litCounterDetecInit = null;
             }
             return litCounterDetecInit;
         }
 
         /// <summary>
-        /// Returns the matched row's id, -1 when a new row was inserted or on error; the new row's
-        /// id is never returned.
+        /// Returns the matched row's id, the new row's id when one was inserted, and -1 on error.
         /// </summary>
         public long addOrUpdate(String frequency, string cycle)
         {
@@ -87,6 +86,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                 MySqlCommand querybd = new MySqlCommand(queryString, DbConnectService.mySqlConnect);
                 querybd.Parameters.Add("@FREQUENCY", MySqlDbType.String, 30).Value = frequency;
                 querybd.Parameters.Add("@CYCLE", MySqlDbType.String, 30).Value = cycle;
+                using (querybd)
                 using (MySqlDataReader Reader = querybd.ExecuteReader())
                 {
                     // Only the first match is used when duplicates exist.
@@ -105,8 +105,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     querybd = new MySqlCommand(queryString, DbConnectService.mySqlConnect);
                     querybd.Parameters.Add("@FREQUENCY", MySqlDbType.String, 30).Value = frequency;
                     querybd.Parameters.Add("@CYCLE", MySqlDbType.String, 30).Value = cycle;
-                    querybd.ExecuteNonQuery();
-                    querybd.Dispose();
+                    using (querybd) querybd.ExecuteNonQuery();
                 }
                 else
                 {
@@ -114,8 +113,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     querybd = new MySqlCommand(queryString, DbConnectService.mySqlConnect);
                     querybd.Parameters.Add("@FREQUENCY", MySqlDbType.String, 30).Value = frequency;
                     querybd.Parameters.Add("@CYCLE", MySqlDbType.String, 30).Value = cycle;
-                    querybd.ExecuteNonQuery();
-                    querybd.Dispose();
+                    using (querybd) querybd.ExecuteNonQuery();
+                    id = querybd.LastInsertedId;
                 }
                 // Disposes the same command a second time, which Dispose allows.
                 querybd.Dispose();

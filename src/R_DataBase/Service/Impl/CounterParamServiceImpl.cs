@@ -43,8 +43,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                 mySqlCommand.Parameters.Add("@BAUD_RATE", MySqlDbType.String, 255).Value = baudRate;
                 mySqlCommand.Parameters.Add("@GENERATOR_IP", MySqlDbType.String).Value = generatorIp;
                 mySqlCommand.Parameters.Add("@SIGNAL_SOURCE_IP", MySqlDbType.String).Value = signalSourceIp;
-                mySqlCommand.ExecuteNonQuery();
-                mySqlCommand.Dispose();
+                using (mySqlCommand) mySqlCommand.ExecuteNonQuery();
                 result = 0;
             }
             catch (MySqlException e)

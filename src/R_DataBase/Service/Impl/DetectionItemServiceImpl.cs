@@ -81,8 +81,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                 cmdAdd.Parameters.Add("@CHANNEL", MySqlDbType.String, 20).Value = channelNo;
                 cmdAdd.ExecuteNonQuery();
 
-                // The returned id is the highest ID in r_detection_item as read after the insert.
-                sqlAdd = "SELECT max(ID) from r_detection_item";
+                // The returned id is the one this connection's insert was given, whatever other
+                // clients insert meanwhile.
+                sqlAdd = "SELECT LAST_INSERT_ID()";
                 cmdAdd = new MySqlCommand(sqlAdd, DbConnectService.mySqlConnect);
                 using (MySqlDataReader reader = cmdAdd.ExecuteReader())
                 {
@@ -124,9 +125,10 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                         return ret;
                     }
                 }
+                // Only the instrument's latest run is rewritten; its earlier runs keep their results.
                 string sqlAdd = "UPDATE r_detection_item " +
                                 " SET START_TIME=@START_TIME,END_TIME=@END_TIME,STABILITY=@STABILITY,ACCURACY=@ACCURACY,BOOT_FEATURE=@BOOT_FEATURE,AGE_RATE=@AGE_RATE,STABILITY_INTERVAL=@INTERVAL,COUNTER_DETEC=@COUNTER_DETEC" +
-                                " WHERE DEVICE_ID = " + deviceId;
+                                " WHERE DEVICE_ID = " + deviceId + " ORDER BY ID DESC LIMIT 1";
 
 
                 MySqlCommand cmdAdd = new MySqlCommand(sqlAdd, DbConnectService.mySqlConnect);

@@ -47,8 +47,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                 objCmd.Parameters.Add("@DETECTION_ITEM", MySqlDbType.String).Value = detecItemType;
                 objCmd.Parameters.Add("@DETECTION_ITEM_ID", MySqlDbType.Int64).Value = detectionItemId;
 
-                objCmd.ExecuteNonQuery();
-                objCmd.Dispose();
+                using (objCmd) objCmd.ExecuteNonQuery();
                 result = 0;
 
             }
@@ -127,17 +126,22 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                 }
 
                 // The rows come back in LOG_TIME order, oldest first, and are filtered on device,
-                // item type and item ID.
+                // item type and item ID, and on the period from startTime to endTime; an empty
+                // time leaves that end of the period open.
                 string sQry;
 
                 //sql语句
                 sQry = "SELECT * FROM r_detection where " + "DEVICE_ID = " + deviceId
                     + " and "
                     + "DETECTION_ITEM=@DETECTION_ITEM and DETECTION_ITEM_ID=" + detectionItemId
+                    + (String.IsNullOrEmpty(startTime) ? "" : " and LOG_TIME >= @START_TIME")
+                    + (String.IsNullOrEmpty(endTime) ? "" : " and LOG_TIME <= @END_TIME")
                     + " order by LOG_TIME";
 
                 MySqlCommand objCmd = new MySqlCommand(sQry, DbConnectService.mySqlConnect);
                 objCmd.Parameters.Add("@DETECTION_ITEM", MySqlDbType.String).Value = detectionType;
+                objCmd.Parameters.Add("@START_TIME", MySqlDbType.String).Value = startTime;
+                objCmd.Parameters.Add("@END_TIME", MySqlDbType.String).Value = endTime;
 
                 using (MySqlDataReader reader = objCmd.ExecuteReader())
                 {
