@@ -128,22 +128,24 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
 
         /// <summary>
         /// Paging reads the page number from the text box, not from currentPage. Text that is not a
-        /// number makes Convert.ToInt16 throw, and nothing here catches it.
+        /// number leaves the page as it is.
         /// </summary>
         private void btnNext_Click(object sender, EventArgs e)
         {
-            if (Convert.ToInt16(this.textBoxPage.Text) < this.pageCount)
+            short page;
+            if (short.TryParse(this.textBoxPage.Text, out page) && page < this.pageCount)
             {
-                this.currentPage = Convert.ToInt16(this.textBoxPage.Text) + 1;
+                this.currentPage = page + 1;
                 this.LoadDevToBeTested();
             }
         }
 
         private void btnPre_Click(object sender, EventArgs e)
         {
-            if (Convert.ToInt16(this.textBoxPage.Text) > 1)
+            short page;
+            if (short.TryParse(this.textBoxPage.Text, out page) && page > 1)
             {
-                this.currentPage = Convert.ToInt16(this.textBoxPage.Text) - 1;
+                this.currentPage = page - 1;
                 this.LoadDevToBeTested();
             }
         }

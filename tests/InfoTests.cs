@@ -229,6 +229,16 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
             Assert.Equal(new[] { "该仪器在检测中，无法删除！", "删除成功" }, messages);
             Assert.Equal("氢钟", Database.Scalar("SELECT GROUP_CONCAT(DEV_NAME) FROM r_device"));
             Assert.Equal(new[] { "氢钟" }, Names);
+
+            // the only row of the last page: the page before is shown
+            for (int i = 1; i <= 10; i++)
+                Database.AddDevice("铷钟" + i, "R-" + i, "1", "", "2026-01-01 07:" + (10 + i) + ":00");
+            Run("btnQuery_Click");
+            Run("btnNext_Click");
+            Select("铷钟1");
+            Run("btnDelete_Click", Ui.Click("Yes"), Ok);
+            Assert.Equal(10, Names.Length);
+            Assert.True(Ui.Find<Control>(Info, "panelPage").Visible);
         }
 
         [Fact]

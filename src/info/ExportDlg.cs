@@ -298,7 +298,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
                         // column shifts all these indices.
                         List<Detection> dList = detectionService.search(deviceId, typeStr, startTime, endTime, Convert.ToInt64(dgvr.Cells[13].Value));
                         LogHelper.WriteErrorLog(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, "List.count ："
-                            + dList.Count + ";itemid=" + Convert.ToInt64(dgvr.Cells[13].Value) + ";typeStr" + typeStr+";devid="+deviceId);
+                            + (null != dList ? dList.Count : 0) + ";itemid=" + Convert.ToInt64(dgvr.Cells[13].Value) + ";typeStr" + typeStr+";devid="+deviceId);
                         if ((null != dList) && dList.Count > 0)
                         {
                             string sTitleInfo = "";

@@ -463,11 +463,12 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
-            string devName = inputDevName.Text;
-            string devModel = inputDevModel.Text;
-            string devCode = inputDevCode.Text;
-            string customComp = inputCustomComp.Text;
-            string customName = inputCustomName.Text;
+            // A box that still shows its placeholder text counts as empty.
+            string devName = CheckInputText("inputDevName", inputDevName.WatermarkText);
+            string devModel = CheckInputText("inputDevModel", inputDevModel.WatermarkText);
+            string devCode = CheckInputText("inputDevCode", inputDevCode.WatermarkText);
+            string customComp = CheckInputText("inputCustomComp", inputCustomComp.WatermarkText);
+            string customName = CheckInputText("inputCustomName", inputCustomName.WatermarkText);
             // The combo is looked up by name. Its "全部" item has no Value set, while the other
             // items carry "1", "2" and "3".
             ComboBoxEx combo = (ComboBoxEx)this.Controls.Find("comboBox_DevStatus", true)[0];
@@ -734,9 +735,16 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
                     {
                         long devId = Convert.ToInt64(dataGridView_DevList.Rows[dataGridView_DevList.CurrentRow.Index].Cells[9].Value);
                         // After the delete, the list is reloaded with the current filter and page,
+                        // or the page before when the deleted row was the last one on its page,
                         // and the counter screen rebuilds its items.
                         deviceService.delete(devId);
                         MessageBox.Show("删除成功","提示");
+                        if (currentPage > 1 && dataGridView_DevList.Rows.Count == 1)
+                        {
+                            currentPage--;
+                            condition.Remove("page");
+                            condition.Add("page", currentPage);
+                        }
                         this.LoadDevList(condition);
                         // This keeps the counter screen from still listing the deleted instrument.
                         CounterCtrlForm.GetInstance().addCounterItems();
