@@ -104,8 +104,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
             base.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             base.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             // Turns off cross-thread checks for every control in the process, not just this one.
-            // This lets status updates coming from timer or worker threads write to these labels
-            // directly.
+            // FreshStatus still hands its label writes from timer or worker threads to the
+            // labels' own thread.
             Control.CheckForIllegalCrossThreadCalls = false;
             // The new instance is not kept here; the next lines reach the status form only through
             // StatusCtrlForm.statusCtrlForm.

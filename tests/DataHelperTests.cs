@@ -3,10 +3,14 @@ using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Model;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl;
 using Raldeza.Renvovio.RbFreqStandMeasure.tools;
+using Raldeza.Renvovio.RbFreqStandMeasure.Tools;
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
@@ -37,6 +41,32 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
         }
 
         [Fact]
+        public void BackupAndRestoreUseTheConfiguredPortAndReportItsFailure()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rbfs_calls_backup.sql");
+            string port = ConfigHelper.GetAppConfig("databasePort");
+            List<string> messages = new List<string>();
+            Action<Form> note = box =>
+            {
+                messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                Ui.Click("OK")(box);
+            };
+            ConfigHelper.UpdateAppConfig("databasePort", "1");
+            try
+            {
+                Ui.OnModal(note, note);
+                DataHelper.Backup(file);
+                DataHelper.Restore(file);
+            }
+            finally
+            {
+                ConfigHelper.UpdateAppConfig("databasePort", port);
+            }
+            Assert.True(Ui.Done);
+            Assert.Equal(new[] { "数据库备份失败！", "数据库还原失败！" }, messages.Select(m => m.Split('\r')[0]));
+        }
+
+        [Fact]
         public void ModelsGoToADataTableAndBack()
         {
             DetectionItemServiceImpl items = new DetectionItemServiceImpl();
@@ -45,6 +75,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
 
             DataTable table = all.ConvertToDataTable();
             Assert.Equal(System.DBNull.Value, table.Rows[0]["IsDetecting"]);
+            Assert.Equal(new object[] { 3, System.DBNull.Value }, new[] { (int?)3, null }.Select(v => new Reading { Value = v }).ConvertToDataTable().Rows.Cast<DataRow>().Select(r => r["Value"]));
             foreach (DetectionItem item in new[] { DataHelper.DataRowToModel<DetectionItem>(table.Rows[0]), DataHelper.ConvertToEntity<DetectionItem>(table, table.Rows[0]) })
             {
                 Assert.Equal(new object[] { (int)id, all[0].DeviceId, all[0].StartTime, "-2", "1", "2", null }, new object[] { item.Id, item.DeviceId, item.StartTime, item.Stability, item.Interval, item.Channel, item.IsDetecting });
@@ -55,6 +86,11 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
             new MySqlDataAdapter("SELECT * FROM r_counter_param", DbConnectService.mySqlConnect).Fill(rows);
             CounterParam param = DataHelper.ConvertToEntity<CounterParam>(rows, rows.Rows[0]);
             Assert.Equal(new object[] { 1, 3, "9600", null, "GPIB0::10::INSTR" }, new object[] { param.Id, param.DeviceId, param.BaudRate, param.GeneratorIp, param.SignalSourceIp });
+        }
+
+        private class Reading
+        {
+            public int? Value { get; set; }
         }
     }
 }

@@ -2,6 +2,7 @@ using Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Dto;
 using Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl;
 using Raldeza.Renvovio.RbFreqStandMeasure.tools;
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -28,18 +29,22 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
             form.Show();
             bool painted = false;
             status.Paint += delegate { painted = true; };
+            List<Thread> writers = new List<Thread>();
+            status.label_time.TextChanged += delegate { writers.Add(Thread.CurrentThread); };
             Pump(() => status.label_mjd.Text != "");
             painted = false;
             Pump(() => painted);
             status.timer1.Stop();
-            Assert.True(painted, "FreshStatus repaints the screen from the timer's worker thread");
+            Assert.True(painted, "FreshStatus repaints the screen read on the timer's worker thread");
+            Assert.NotEmpty(writers);
+            Assert.All(writers, writer => Assert.Same(Thread.CurrentThread, writer));
 
-            DateTime utc = DateTime.UtcNow;
+            DateTime beijing = DateTime.UtcNow.AddHours(8);
             Assert.Equal("定位有效", status.label_receiverStatus.Text);
             Assert.Equal("定位有效", HomeCtrlForm.homeCtrlForm.label_receiverStatus.Text);
-            Assert.Equal(utc.ToString("yyyy-MM-dd"), status.label_date.Text);
-            Assert.Equal((utc.Date - new DateTime(1858, 11, 17)).Days + "", status.label_mjd.Text);
-            Assert.InRange((utc.AddHours(8).TimeOfDay - TimeSpan.Parse(status.label_time.Text, CultureInfo.InvariantCulture)).TotalSeconds, 0, 5);
+            Assert.Equal(beijing.ToString("yyyy-MM-dd"), status.label_date.Text);
+            Assert.Equal((beijing.Date - new DateTime(1858, 11, 17)).Days + "", status.label_mjd.Text);
+            Assert.InRange((beijing.TimeOfDay - TimeSpan.Parse(status.label_time.Text, CultureInfo.InvariantCulture)).TotalSeconds, 0, 5);
 
             // the labels show degrees, a point, then the minute digits; X/Y/Z are WGS-84 metres
             double[] p = Environment.GetEnvironmentVariable("RBFS_POSITION").Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
@@ -61,6 +66,15 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tests
             Assert.Equal(new[] { FreshStatus.clockStatus, "定位有效", status.label_date.Text, status.label_time.Text, status.label_mjd.Text, status.label_lat.Text, status.label_lng.Text, status.label_x.Text, status.label_y.Text, status.label_z.Text },
                 new[] { state.BaseInfo.AtomicClocksStatus, state.BaseInfo.ReceiverStatus, state.BaseTime.Date, state.BaseTime.Time, state.BaseTime.Mjd, state.BasePosition.Lat, state.BasePosition.Lng, state.BasePosition.X, state.BasePosition.Y, state.BasePosition.Z });
             form.Close();
+        }
+
+        [Fact]
+        public void SouthernAndWesternPositionsMirrorTheirXyz()
+        {
+            MethodInfo parseGGA = typeof(FreshStatus).GetMethod("parseGGA", BindingFlags.NonPublic | BindingFlags.Static);
+            Func<string, double[]> xyz = where => ((string)parseGGA.Invoke(null, new object[] { "GNGGA,120000.00," + where + ",1,22,0.9,12.3,M,9.8,M,," })).Split(',').Select(double.Parse).ToArray();
+            double[] northEast = xyz("3350.7831,N,07030.1234,E"), southWest = xyz("3350.7831,S,07030.1234,W");
+            Assert.Equal(new[] { northEast[0], -northEast[1], -northEast[2] }, southWest);
         }
 
         [Fact]

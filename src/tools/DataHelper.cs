@@ -25,8 +25,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
             try
             {
                 // Runs the command through cmd.exe so redirection operators in the command text
-                // take effect; only standard output is returned, and an empty string means the
-                // process did not start or an exception was shown.
+                // take effect; standard output is returned, followed by standard error when the
+                // command fails, and an empty string means the process did not start or an
+                // exception was shown.
                 using (System.Diagnostics.Process p = new System.Diagnostics.Process())
                 {
                     string output = "";
@@ -44,12 +45,13 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
                     {
                         if (p.Start())
                         {
-                            // The process is waited on before standard output is read, so a
-                            // command that writes more than the pipe buffer can hold may block
-                            // here.
-                            p.WaitForExit();
-
+                            // Standard error is read in the background while standard output is
+                            // read here, so a command that fills either pipe does not block.
+                            System.Threading.Tasks.Task<string> error = p.StandardError.ReadToEndAsync();
                             output = p.StandardOutput.ReadToEnd();
+                            p.WaitForExit();
+                            if (p.ExitCode != 0)
+                                output += error.Result;
                         }
                     }
                     catch (Exception ex)
@@ -105,16 +107,20 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
                 string password = ConfigHelper.GetAppConfig("databasePassword");
                 // The "> file" redirection is performed by cmd, so the dump file is written by the
                 // shell, not by mysqldump itself.
-                string command = string.Format("mysqldump -u{0} -p{1} {2}>{3}", Quote(user), Quote(password), Quote(database), Quote(filepath));
+                string command = string.Format("mysqldump -h{0} -P{1} -u{2} -p{3} {4}>{5}", Quote(server), Quote(port), Quote(user), Quote(password), Quote(database), Quote(filepath));
                 string workingDirectory = Application.StartupPath;
                 try
                 {
                     string output = StartCmd(workingDirectory, command);
-                    // Success is judged only by the file existing, so a dump that failed after the
-                    // redirect created the file still reports success.
-                    if (System.IO.File.Exists(filepath))
+                    // The dump's output goes to the file, so any output returned here is the error
+                    // of a failed dump, even when the redirect created the file.
+                    if (System.IO.File.Exists(filepath) && string.IsNullOrWhiteSpace(output))
                     {
                         MessageBox.Show("备份成功！");
+                    }
+                    else
+                    {
+                        MessageBox.Show("数据库备份失败！\r\n" + output);
                     }
                 }
                 catch (Exception ex)
@@ -143,16 +149,19 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
             string database = ConfigHelper.GetAppConfig("databaseName");
             string user = ConfigHelper.GetAppConfig("databaseUser");
             string password = ConfigHelper.GetAppConfig("databasePassword");
-            string command = string.Format("mysql --default-character-set=utf8 --user={0} --password={1} {2}<{3}", Quote(user), Quote(password), Quote(database), Quote(filepath));
+            string command = string.Format("mysql --default-character-set=utf8 --host={0} --port={1} --user={2} --password={3} {4}<{5}", Quote(server), Quote(port), Quote(user), Quote(password), Quote(database), Quote(filepath));
             string workingDirectory = Application.StartupPath;
             try
             {
                 string str = StartCmd(workingDirectory, command);
-                // Success is inferred from empty standard output; messages on standard error are
-                // not read, so a failed load can also produce no message at all.
+                // Success is inferred from empty output; a failed load returns its error messages.
                 if (string.IsNullOrWhiteSpace(str))
                 {
                     MessageBox.Show("还原成功！");
+                }
+                else
+                {
+                    MessageBox.Show("数据库还原失败！\r\n" + str);
                 }
             }
             catch (Exception ex)
@@ -260,9 +269,10 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
             }
             catch (Exception ex)
             {
-                // Any other failure is shown to the user and a partly filled object is still
-                // returned.
+                // Any other failure is shown to the user and the default of T (null for a class)
+                // is returned, not a partly filled object.
                 MessageBox.Show(ex.Message);
+                t = default(T);
             }
             return t;
         }
@@ -280,8 +290,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
             // Create Rows in the Table.
             var propertiyInfos = new List<PropertyInfo>();
 
-            // One column per public property of T, named and typed after the property.
-            Array.ForEach(typeof(T).GetProperties(), p => { propertiyInfos.Add(p); dtResult.Columns.Add(p.Name, p.PropertyType); });
+            // One column per public property of T, named and typed after the property; a nullable
+            // property gets a column of its underlying type, as DataColumn takes no Nullable type.
+            Array.ForEach(typeof(T).GetProperties(), p => { propertiyInfos.Add(p); dtResult.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType); });
 
             foreach (T item in list)
             {
@@ -291,9 +302,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
 
                 DataRow dataRow = dtResult.NewRow();
 
-                // Null property values may need DBNull in a DataRow; nullable properties are worth
-                // checking before use.
-                propertiyInfos.ForEach(p => dataRow[p.Name] = p.GetValue(item, null));
+                // Null property values are stored as DBNull.
+                propertiyInfos.ForEach(p => dataRow[p.Name] = p.GetValue(item, null) ?? DBNull.Value);
 
                 dtResult.Rows.Add(dataRow);
             }

@@ -139,11 +139,11 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
                 }  //读取串口数据速度太慢，累积数据后这里需要一次读取多条数据
 
                 // The labels are written even when nothing arrived, so they show the last known
-                // status.
+                // status; the timer runs on a pool thread, so they are written on their own thread.
                 lock (obj)
                 {
-                    StatusCtrlForm.statusCtrlForm.label_clockStatus.Text = clockStatus;
-                    HomeCtrlForm.homeCtrlForm.label_clockStatus.Text = clockStatus;
+                    showOnUi(StatusCtrlForm.statusCtrlForm, () => StatusCtrlForm.statusCtrlForm.label_clockStatus.Text = clockStatus);
+                    showOnUi(HomeCtrlForm.homeCtrlForm, () => HomeCtrlForm.homeCtrlForm.label_clockStatus.Text = clockStatus);
                 }
             }
             catch (Exception e)
@@ -253,11 +253,14 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
                                         z = parseGGA(strs).Split(',')[2];
                                         lock(obj)
                                         {
-                                            StatusCtrlForm.statusCtrlForm.label_lat.Text = lat;
-                                            StatusCtrlForm.statusCtrlForm.label_lng.Text = lng;
-                                            StatusCtrlForm.statusCtrlForm.label_x.Text = x;
-                                            StatusCtrlForm.statusCtrlForm.label_y.Text = y;
-                                            StatusCtrlForm.statusCtrlForm.label_z.Text = z;
+                                            showOnUi(StatusCtrlForm.statusCtrlForm, () =>
+                                            {
+                                                StatusCtrlForm.statusCtrlForm.label_lat.Text = lat;
+                                                StatusCtrlForm.statusCtrlForm.label_lng.Text = lng;
+                                                StatusCtrlForm.statusCtrlForm.label_x.Text = x;
+                                                StatusCtrlForm.statusCtrlForm.label_y.Text = y;
+                                                StatusCtrlForm.statusCtrlForm.label_z.Text = z;
+                                            });
                                         }
                                     }
                                     catch(Exception e)
@@ -286,9 +289,17 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
                                     {
                                         int intTime = Convert.ToInt32(time.Substring(0, 2));
                                         // Adds 8 hours with wrap and no zero padding: "173045.00"
-                                        // gives 25-24 = 1, so "1:30:45.00". Only the hour is
-                                        // shifted; the date above stays as received.
-                                        if (intTime + 8 > 23) intTime = intTime + 8 - 24;
+                                        // gives 25-24 = 1, so "1:30:45.00"; a wrapped hour moves
+                                        // the date and the MJD above to the next day.
+                                        if (intTime + 8 > 23)
+                                        {
+                                            intTime = intTime + 8 - 24;
+                                            if (mjd != "")
+                                            {
+                                                date = Convert.ToDateTime(date).AddDays(1).ToString("yyyy-MM-dd");
+                                                mjd = (Convert.ToInt32(mjd) + 1) + "";
+                                            }
+                                        }
                                         else intTime += 8;
                                         time = intTime + ":" + time.Substring(2, 2) + ":" + time.Substring(4);
                                     }
@@ -303,11 +314,14 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
                                     {
                                         lock (obj)
                                         {
-                                            StatusCtrlForm.statusCtrlForm.label_date.Text = date;
-                                            StatusCtrlForm.statusCtrlForm.label_time.Text = time;
-                                            StatusCtrlForm.statusCtrlForm.label_mjd.Text = mjd;
-                                            StatusCtrlForm.statusCtrlForm.label_receiverStatus.Text = receiverStatus;
-                                            HomeCtrlForm.homeCtrlForm.label_receiverStatus.Text = receiverStatus;
+                                            showOnUi(StatusCtrlForm.statusCtrlForm, () =>
+                                            {
+                                                StatusCtrlForm.statusCtrlForm.label_date.Text = date;
+                                                StatusCtrlForm.statusCtrlForm.label_time.Text = time;
+                                                StatusCtrlForm.statusCtrlForm.label_mjd.Text = mjd;
+                                                StatusCtrlForm.statusCtrlForm.label_receiverStatus.Text = receiverStatus;
+                                            });
+                                            showOnUi(HomeCtrlForm.homeCtrlForm, () => HomeCtrlForm.homeCtrlForm.label_receiverStatus.Text = receiverStatus);
                                         }
                                     }
                                     catch (Exception e)
@@ -353,7 +367,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
                                             {
                                                 lock (obj)
                                                 {
-                                                    StatusCtrlForm.statusCtrlForm.Refresh();
+                                                    showOnUi(StatusCtrlForm.statusCtrlForm, StatusCtrlForm.statusCtrlForm.Refresh);
                                                 }
                                             }
                                             catch (Exception e)
@@ -386,6 +400,17 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
         }
 
         #endregion
+
+        /// <summary>
+        /// 在控件所属的界面线程上执行（在其他线程时投递过去）
+        /// </summary>
+        private static void showOnUi(Control control, Action action)
+        {
+            if (control.InvokeRequired)
+                control.BeginInvoke(action);
+            else
+                action();
+        }
 
         /// <summary>
         /// Returns "" if any part fails to parse.
@@ -473,13 +498,13 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
             int sign = 1;
             switch (dir)
             {
-                case "S": sign = -1; break;
+                case "S": sign = -1; len = 2; break;
                 case "N": len = 2; break;
-                case "W": sign = -1; break;
+                case "W": sign = -1; len = 3; break;
                 case "E": len = 3; break;
             }
-            // The format is ddmm.mmmm for N and dddmm.mmmm for E: "3150.7831","N" gives 31 +
-            // 50.7831/60 = 31.846385.
+            // The format is ddmm.mmmm for N and S and dddmm.mmmm for E and W: "3150.7831","N"
+            // gives 31 + 50.7831/60 = 31.846385, and "S" gives -31.846385.
             return sign * (Convert.ToDouble(coord.Substring(0, len)) + Convert.ToDouble(coord.Substring(len)) / 60) + "";
         }
 

@@ -13,10 +13,10 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
         public static double convertHZ(string currentFreq)
         {
             //取数值
-            string currentUtil = Regex.Replace(currentFreq, @"[\d.]", "");
-            // Every character except digits and dots is dropped, so a minus sign or exponent is
-            // lost: "-5.2kHz" gives 5.2.
-            double fValue = System.Convert.ToDouble(Regex.Replace(currentFreq, @"[^\d.\d]", ""));
+            string currentUtil = Regex.Replace(currentFreq, @"[-\d.]", "");
+            // Every character except digits, dots and the minus sign is dropped, so an exponent
+            // is lost: "-5.2kHz" gives -5200.
+            double fValue = System.Convert.ToDouble(Regex.Replace(currentFreq, @"[^-\d.]", ""));
             switch (currentUtil)
             {
                 case "uHz":
@@ -77,7 +77,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
             {
                 mData = double.Parse(eData);
             }
-            return mData.ToString();
+            // Fixed-point format, so a small or large value is not written with an exponent again.
+            return mData.ToString("0.############################");
         }
         /// <summary>
         /// 将Hz转换为当前的频率表示形式
@@ -89,7 +90,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
         {
             // Only the unit of bfFreq is used; freqValue in Hz is scaled into that unit, e.g. 5000
             // with "kHz" gives "5kHz".
-            string currentUtil = Regex.Replace(bfFreq, @"[\d.]", "");
+            string currentUtil = Regex.Replace(bfFreq, @"[-\d.]", "");
             double fValue = System.Convert.ToDouble(freqValue);
             switch (currentUtil)
             {
