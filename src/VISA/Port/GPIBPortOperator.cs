@@ -13,9 +13,12 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
             : base((IMessageBasedSession)(new GpibSession(address)), address)
         {
             // The match ignores case and accepts GPIB anywhere in the address; the session already
-            // exists at this point.
+            // exists at this point, so it is closed before the address is refused.
             if (!address.ToUpper().Contains("GPIB"))
+            {
+                Close();
                 throw new ArgumentException("该地址不含GPIB字样");
+            }
         }
         public Ulitity.PortType PortType
         {

@@ -13,9 +13,12 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
             : base((IMessageBasedSession)(new TcpipSession(address)), address)
         {
             // The match ignores case and accepts TCPIP anywhere in the address; the base call has
-            // already created the session.
+            // already created the session, so it is closed before the address is refused.
             if (!address.ToUpper().Contains("TCPIP"))
+            {
+                Close();
                 throw new ArgumentException("该地址不含TCPIP字样");
+            }
         }
         public Ulitity.PortType PortType
         {

@@ -11,13 +11,16 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
     {
         /// <summary>
         /// The base call creates the UsbSession before this check runs, so a non-USB address fails
-        /// only afterwards.
+        /// only afterwards, and the session is closed again.
         /// </summary>
         public USBPortOperator(string address)
             : base((IMessageBasedSession)(new UsbSession(address)), address)
         {
             if (!address.ToUpper().Contains("USB"))
+            {
+                Close();
                 throw new ArgumentException("该地址不含USB字样");
+            }
         }
         public Ulitity.PortType PortType
         {

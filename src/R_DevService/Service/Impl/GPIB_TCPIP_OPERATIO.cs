@@ -113,6 +113,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl
             catch (Exception e)
             {
                 LogHelper.WriteErrorLog(MethodBase.GetCurrentMethod().DeclaringType, "setIMP:" + e.Message);
+                // 阻抗未设置时不再继续测量
+                throw;
             }
         }
 

@@ -167,9 +167,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl
                 }
                 else if (checkType == "period")
                 {
-                    //周期阈值1（设置周期小于0）
+                    //周期阈值1（设置周期小于1E-6）
                     double threshold1 = Convert.ToDouble(counterCheckParams.CycThreshold1);
-                    //周期阈值2（设置周期不小于0）
+                    //周期阈值2（设置周期不小于1E-6）
                     double threshold2 = Convert.ToDouble(counterCheckParams.CycThreshold2);
 
                     //将数据库取出的周期数据转化成S单位格式
@@ -179,7 +179,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl
 
                     double e = Math.Abs(currentPeriod - settingPeriod);
 
-                    if (settingPeriod >= 0)
+                    if (settingPeriod >= 1E-6)
                         return e < threshold2 ? true : false;
                     else
                         return e < threshold1 ? true : false;
