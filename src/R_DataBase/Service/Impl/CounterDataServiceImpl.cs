@@ -25,8 +25,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
             // Holds the openDb status code, and that code is returned as is when the reconnect
             // fails, so callers see a non-zero status rather than a row ID.
             int result = -1;
-            // Row ID returned on success: the matched row's ID on update, or max(ID) after an
-            // insert. It stays -1 if neither read yields a row.
+            // Row ID returned on success: the matched row's ID on update, or the inserted row's ID
+            // after an insert. It stays -1 if neither read yields a row.
             long returnResult = -1;
             try
             {
