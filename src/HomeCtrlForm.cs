@@ -30,8 +30,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
         public int limitCount = 4;
         private DataTable devToBeTestedTable = null;
         /// <summary>
-        /// Static table keyed by channel number (1 to 5), holding the deviceId of the test last
-        /// stopped on that channel.
+        /// Static table keyed by channel number (1 to 5), holding the detection item id of the test
+        /// last stopped on that channel.
         /// </summary>
         public static Hashtable stoppedItemIdTable = new Hashtable();
         private DeviceService deviceService = new DeviceServiceImpl();
@@ -54,7 +54,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
         private Panel panel_channelList;
         private Label labelBase;
         private Label label2;
-        private Label label_1111;
+        private Label label_receiver;
         private DataGridView tableToBeTested;
         private Label label_pageInfo;
         private Button btnPre;
@@ -173,24 +173,24 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
             {
                 try
                 {
-                    // Cells 11 and 12 are Int64 columns of channelsTable. The unboxing cast to
-                    // long works only while those column types stay System.Int64.
-                    long itemId = (long) this.dataGridView_Channel.Rows[rowIndex].Cells[11].Value;
-                    long deviceId = (long) this.dataGridView_Channel.Rows[rowIndex].Cells[12].Value;
-                    string customCom = "";
-                    string devTypeName = "";
-                    // Cells 4 and 5 are the startTime and endTime columns of channelsTable. Their
-                    // text is what gets passed on as customCom and devTypeName.
+                    // Cells 11 and 12 are the deviceId and deviceItemId columns of channelsTable.
+                    // The unboxing cast to long works only while those column types stay
+                    // System.Int64.
+                    long deviceId = (long) this.dataGridView_Channel.Rows[rowIndex].Cells[11].Value;
+                    long detectionItemId = (long) this.dataGridView_Channel.Rows[rowIndex].Cells[12].Value;
+                    string startTime = "";
+                    string endTime = "";
+                    // Cells 4 and 5 are the startTime and endTime columns of channelsTable.
                     if (this.dataGridView_Channel.Rows[rowIndex].Cells[4].Value != null)
                     {
-                        customCom = this.dataGridView_Channel.Rows[rowIndex].Cells[4].Value.ToString();
+                        startTime = this.dataGridView_Channel.Rows[rowIndex].Cells[4].Value.ToString();
                     }
                     if (this.dataGridView_Channel.Rows[rowIndex].Cells[5].Value != null)
                     {
-                        devTypeName = this.dataGridView_Channel.Rows[rowIndex].Cells[5].Value.ToString();
+                        endTime = this.dataGridView_Channel.Rows[rowIndex].Cells[5].Value.ToString();
                     }
                     // If both cells are empty, nothing is stopped and the grid is not refreshed.
-                    if (customCom.Equals("") && devTypeName.Equals(""))
+                    if (startTime.Equals("") && endTime.Equals(""))
                     {
                         return;
                     }
@@ -199,20 +199,20 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
                     DialogResult result = MessageBox.Show("是否保存此次检测的数据？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.Yes)
                     {
-                        this.detectionItemService.stopDetection(itemId, deviceId, customCom, devTypeName, false);
+                        this.detectionItemService.stopDetection(deviceId, detectionItemId, startTime, endTime, false);
                     }
                     else
                     {
-                        this.detectionItemService.stopDetection(itemId, deviceId, customCom, devTypeName, true);
+                        this.detectionItemService.stopDetection(deviceId, detectionItemId, startTime, endTime, true);
                     }
                     // Hashtable.Add throws on a key that is already present, so any earlier entry
                     // for this channel is removed first. The key is the channel number 1 to 5, and
-                    // the value is the deviceId.
+                    // the value is the detection item id.
                     if (stoppedItemIdTable.Contains(rowIndex + 1))
                     {
                         stoppedItemIdTable.Remove(rowIndex + 1);
                     }
-                    stoppedItemIdTable.Add(rowIndex + 1, deviceId);
+                    stoppedItemIdTable.Add(rowIndex + 1, detectionItemId);
                     this.LoadChannelStatus();
                     // The list of devices waiting to be tested is reloaded from page 1 after a
                     // stop, because the total count and page count may have changed.
@@ -598,7 +598,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
             this.panelBase = new Panel();
             this.label_receiverStatus = new Label();
             this.label_clockStatus = new Label();
-            this.label_1111 = new Label();
+            this.label_receiver = new Label();
             this.label2 = new Label();
             this.labelBase = new Label();
             this.panel_channelList = new Panel();
@@ -756,7 +756,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
             this.panelBase.BackgroundImage = Properties.Resources.bg_status_base;
             this.panelBase.Controls.Add(this.label_receiverStatus);
             this.panelBase.Controls.Add(this.label_clockStatus);
-            this.panelBase.Controls.Add(this.label_1111);
+            this.panelBase.Controls.Add(this.label_receiver);
             this.panelBase.Controls.Add(this.label2);
             this.panelBase.Controls.Add(this.labelBase);
             this.panelBase.Location = new Point(10, 5);
@@ -780,14 +780,14 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
             this.label_clockStatus.Size = new Size(0x41, 0x19);
             this.label_clockStatus.TabIndex = 2;
             this.label_clockStatus.TextAlign = ContentAlignment.MiddleLeft;
-            this.label_1111.BackColor = Color.Transparent;
-            this.label_1111.Font = new Font("微软雅黑", 14f, FontStyle.Regular, GraphicsUnit.Pixel, 0x86);
-            this.label_1111.Location = new Point(0x1b, 0x80);
-            this.label_1111.Name = "label_1111";
-            this.label_1111.Size = new Size(0x43, 0x19);
-            this.label_1111.TabIndex = 1;
-            this.label_1111.Text = "接收机：";
-            this.label_1111.TextAlign = ContentAlignment.MiddleRight;
+            this.label_receiver.BackColor = Color.Transparent;
+            this.label_receiver.Font = new Font("微软雅黑", 14f, FontStyle.Regular, GraphicsUnit.Pixel, 0x86);
+            this.label_receiver.Location = new Point(0x1b, 0x80);
+            this.label_receiver.Name = "label_receiver";
+            this.label_receiver.Size = new Size(0x43, 0x19);
+            this.label_receiver.TabIndex = 1;
+            this.label_receiver.Text = "接收机：";
+            this.label_receiver.TextAlign = ContentAlignment.MiddleRight;
             this.label2.BackColor = Color.Transparent;
             this.label2.Font = new Font("微软雅黑", 14f, FontStyle.Regular, GraphicsUnit.Pixel, 0x86);
             this.label2.Location = new Point(0x1d, 0x49);
@@ -1357,8 +1357,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
                 // This rounds the page count up. For example, 9 devices at 4 per page gives 9 / 4
                 // = 2 with remainder 1, so there are 3 pages.
                 this.pageCount = this.totalCount / this.limitCount;
-                int num = this.totalCount % this.limitCount;
-                if (num != 0)
+                if (this.totalCount % this.limitCount != 0)
                 {
                     this.pageCount++;
                 }
