@@ -26,7 +26,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
             this.label_devName = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.btn_reDetec = new RoundButton();
+            this.btn_export = new RoundButton();
             this.roundButton1 = new RoundButton();
             this.dataGridView_times = new System.Windows.Forms.DataGridView();
             this.panel1.SuspendLayout();
@@ -120,28 +120,28 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
             this.label8.Text = "仪器类型：";
             this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // btn_reDetec
+            // btn_export
             // 
-            this.btn_reDetec.EnterBackColor = System.Drawing.Color.Blue;
-            this.btn_reDetec.EnterForeColor = System.Drawing.Color.White;
-            this.btn_reDetec.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.btn_reDetec.FlatAppearance.BorderSize = 0;
-            this.btn_reDetec.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
-            this.btn_reDetec.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
-            this.btn_reDetec.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn_reDetec.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btn_reDetec.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(47)))), ((int)(((byte)(111)))), ((int)(((byte)(198)))));
-            this.btn_reDetec.HoverForeColor = System.Drawing.Color.White;
-            this.btn_reDetec.Location = new System.Drawing.Point(116, 255);
-            this.btn_reDetec.Name = "btn_reDetec";
-            this.btn_reDetec.PressBackColor = System.Drawing.Color.DarkBlue;
-            this.btn_reDetec.PressForeColor = System.Drawing.Color.White;
-            this.btn_reDetec.Radius = 5;
-            this.btn_reDetec.Size = new System.Drawing.Size(120, 30);
-            this.btn_reDetec.TabIndex = 88;
-            this.btn_reDetec.Text = "开始导出";
-            this.btn_reDetec.UseVisualStyleBackColor = true;
-            this.btn_reDetec.Click += new System.EventHandler(this.btn_reDetec_Click);
+            this.btn_export.EnterBackColor = System.Drawing.Color.Blue;
+            this.btn_export.EnterForeColor = System.Drawing.Color.White;
+            this.btn_export.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.btn_export.FlatAppearance.BorderSize = 0;
+            this.btn_export.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.btn_export.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.btn_export.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_export.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn_export.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(47)))), ((int)(((byte)(111)))), ((int)(((byte)(198)))));
+            this.btn_export.HoverForeColor = System.Drawing.Color.White;
+            this.btn_export.Location = new System.Drawing.Point(116, 255);
+            this.btn_export.Name = "btn_export";
+            this.btn_export.PressBackColor = System.Drawing.Color.DarkBlue;
+            this.btn_export.PressForeColor = System.Drawing.Color.White;
+            this.btn_export.Radius = 5;
+            this.btn_export.Size = new System.Drawing.Size(120, 30);
+            this.btn_export.TabIndex = 88;
+            this.btn_export.Text = "开始导出";
+            this.btn_export.UseVisualStyleBackColor = true;
+            this.btn_export.Click += new System.EventHandler(this.btn_export_Click);
             // 
             // roundButton1
             // 
@@ -211,7 +211,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
             this.ClientSize = new System.Drawing.Size(504, 311);
             this.Controls.Add(this.dataGridView_times);
             this.Controls.Add(this.roundButton1);
-            this.Controls.Add(this.btn_reDetec);
+            this.Controls.Add(this.btn_export);
             this.Controls.Add(this.label_devType);
             this.Controls.Add(this.label_devName);
             this.Controls.Add(this.label9);
@@ -232,7 +232,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
         private System.Windows.Forms.Label label8;
         public System.Windows.Forms.Label label_devType;
         public System.Windows.Forms.Label label_devName;
-        private RoundButton btn_reDetec;
+        private RoundButton btn_export;
         private RoundButton roundButton1;
         public System.Windows.Forms.Label labelTitle;
         private System.Windows.Forms.DataGridView dataGridView_times;

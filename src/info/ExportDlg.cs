@@ -90,7 +90,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
             ckBox.Location = new System.Drawing.Point(18, 8);
             // Click is used, not CheckedChanged, so setting Checked from code does not run
             // selectAll. LoadTimes calls selectAll itself after setting Checked.
-            ckBox.Click += this.ckBox_CheckedChanged;
+            ckBox.Click += this.ckBox_Click;
             dataGridView_times.Controls.Add(ckBox);
             ckBox.BringToFront();
 
@@ -103,13 +103,13 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
             tableTimes.Columns.Add("accuracy", typeof(string));
             tableTimes.Columns.Add("stability", typeof(string));
             tableTimes.Columns.Add("boot", typeof(string));
-            tableTimes.Columns.Add("age", typeof(string)); ;
-            tableTimes.Columns.Add("通道", typeof(string)); ;
+            tableTimes.Columns.Add("age", typeof(string));
+            tableTimes.Columns.Add("通道", typeof(string));
             tableTimes.Columns.Add("stability1", typeof(string));
-            tableTimes.Columns.Add("stability10", typeof(string)); ;
-            tableTimes.Columns.Add("stability20", typeof(string)); ;
-            tableTimes.Columns.Add("stability100", typeof(string)); ;
-            tableTimes.Columns.Add("id", typeof(long)); ;
+            tableTimes.Columns.Add("stability10", typeof(string));
+            tableTimes.Columns.Add("stability20", typeof(string));
+            tableTimes.Columns.Add("stability100", typeof(string));
+            tableTimes.Columns.Add("id", typeof(long));
 
 
             // Runs are numbered 1, 2, 3… in the order the service returns them. That number is
@@ -170,7 +170,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
         }
 
         CheckBox ckBox;
-        private void ckBox_CheckedChanged(object sender, EventArgs e)
+        private void ckBox_Click(object sender, EventArgs e)
         {
             selectAll();
         }
@@ -214,7 +214,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
             HideMaskAction();
         }
 
-        private void btn_reDetec_Click(object sender, EventArgs e)
+        private void btn_export_Click(object sender, EventArgs e)
         {
             bool isSelect = false;
             foreach (DataGridViewRow dgvr in dataGridView_times.Rows)
@@ -338,8 +338,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
                             {
                                 // Each line has the form index,LogTime,Frequency. The index
                                 // restarts at 1 for every section.
-                                string str1 = x + "," + detection.LogTime + "," + detection.Frequency;
-                                sw.WriteLine(str1);
+                                string line = x + "," + detection.LogTime + "," + detection.Frequency;
+                                sw.WriteLine(line);
                                 x++;
                             }
                         }
@@ -357,11 +357,11 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
                 sw.WriteLine("序号,输出值,测量值,灵敏度,时间");
                 int x = 1;
 
-                foreach (CounterData detection in list)
+                foreach (CounterData counterData in list)
                 {
-                    string str1 = x + "," + detection.OutValue + "," + detection.Value + "," 
-                        + detection.Sensitivity + "," + detection.LogTime;
-                    sw.WriteLine(str1);
+                    string line = x + "," + counterData.OutValue + "," + counterData.Value + "," 
+                        + counterData.Sensitivity + "," + counterData.LogTime;
+                    sw.WriteLine(line);
                     x++;
                 }
             }
