@@ -13,11 +13,11 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
         public static double convertHZ(string currentFreq)
         {
             //取数值
-            string currentUtil = Regex.Replace(currentFreq, @"[-\d.]", "");
+            string currentUnit = Regex.Replace(currentFreq, @"[-\d.]", "");
             // Every character except digits, dots and the minus sign is dropped, so an exponent
             // is lost: "-5.2kHz" gives -5200.
             double fValue = System.Convert.ToDouble(Regex.Replace(currentFreq, @"[^-\d.]", ""));
-            switch (currentUtil)
+            switch (currentUnit)
             {
                 case "uHz":
                     return fValue / 1000 / 1000;
@@ -42,9 +42,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
         /// <returns></returns>
         public static double convertS(string currentPeriod)
         {
-            string currentUtil = Regex.Replace(currentPeriod, @"[\d.]", "");
+            string currentUnit = Regex.Replace(currentPeriod, @"[\d.]", "");
             double fValue = System.Convert.ToDouble(Regex.Replace(currentPeriod, @"[^\d.\d]", ""));
-            switch (currentUtil)
+            switch (currentUnit)
             {
                 case "ns":
                     return fValue / 1000 / 1000 / 1000;
@@ -69,8 +69,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
             double mData;
             if (eData.ToUpper().Contains("E"))
             {
-                double v1 = double.Parse(eData.ToUpper().Split('E')[0].ToString());
-                double v2 = double.Parse(eData.ToUpper().Split('E')[1].ToString());
+                double v1 = double.Parse(eData.ToUpper().Split('E')[0]);
+                double v2 = double.Parse(eData.ToUpper().Split('E')[1]);
                 mData = v1 * Math.Pow(10, v2);
             }
             else
@@ -90,9 +90,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
         {
             // Only the unit of bfFreq is used; freqValue in Hz is scaled into that unit, e.g. 5000
             // with "kHz" gives "5kHz".
-            string currentUtil = Regex.Replace(bfFreq, @"[-\d.]", "");
+            string currentUnit = Regex.Replace(bfFreq, @"[-\d.]", "");
             double fValue = System.Convert.ToDouble(freqValue);
-            switch (currentUtil)
+            switch (currentUnit)
             {
                 case "uHz":
                     return (fValue * 1000 * 1000) + "uHz";
@@ -118,9 +118,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
         {
             // freqValue and periodValue must already be in Hz or seconds; an unrecognised unit
             // returns "0" with no unit attached.
-            string currentUtil = Regex.Replace(period, @"[\d.]", "");
+            string currentUnit = Regex.Replace(period, @"[\d.]", "");
             double fValue = System.Convert.ToDouble(periodValue);
-            switch (currentUtil)
+            switch (currentUnit)
             {
                 case "ns":
                     return (fValue * 1000 * 1000 * 1000) + "ns";

@@ -1,5 +1,4 @@
 using System;
-using Ivi.Visa;
 using NationalInstruments.Visa;
 
 namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
@@ -10,7 +9,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
     class GPIBPortOperator : PortOperatorBase, IPortType
     {
         public GPIBPortOperator(string address)
-            : base((IMessageBasedSession)(new GpibSession(address)), address)
+            : base(new GpibSession(address), address)
         {
             // The match ignores case and accepts GPIB anywhere in the address; the session already
             // exists at this point, so it is closed before the address is refused.

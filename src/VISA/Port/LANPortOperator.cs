@@ -1,5 +1,4 @@
 using System;
-using Ivi.Visa;
 using NationalInstruments.Visa;
 
 namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
@@ -10,7 +9,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
     class LANPortOperator : PortOperatorBase, IPortType
     {
         public LANPortOperator(string address)
-            : base((IMessageBasedSession)(new TcpipSession(address)), address)
+            : base(new TcpipSession(address), address)
         {
             // The match ignores case and accepts TCPIP anywhere in the address; the base call has
             // already created the session, so it is closed before the address is refused.

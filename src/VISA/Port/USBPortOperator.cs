@@ -1,5 +1,4 @@
 using System;
-using Ivi.Visa;
 using NationalInstruments.Visa;
 
 namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
@@ -14,7 +13,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.VISA.Port
         /// only afterwards, and the session is closed again.
         /// </summary>
         public USBPortOperator(string address)
-            : base((IMessageBasedSession)(new UsbSession(address)), address)
+            : base(new UsbSession(address), address)
         {
             if (!address.ToUpper().Contains("USB"))
             {

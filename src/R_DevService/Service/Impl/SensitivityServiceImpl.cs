@@ -18,7 +18,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl
         /// <param name="type">检测模式：freq 或 period</param>
         /// <param name="sensitivityContentParam"></param>
         /// <returns></returns>
-        public int beginTest(string type,GPIBService gPIBService, GPIBService tcpService, R_DataBase.Model.CounterCheckParam counterCheckParam, ref R_DevService.Dto.SensitivityContentParam sensitivityContentParam)
+        public int beginTest(string type,GPIBService gPIBService, GPIBService tcpService, CounterCheckParam counterCheckParam, ref SensitivityContentParam sensitivityContentParam)
         {
             int state = -1; //记录当前进程状态
 
@@ -77,7 +77,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl
                         continue;
 
                     //对当前测试数值进行单位转化
-                    reValue = Raldeza.Renvovio.RbFreqStandMeasure.tools.UnitConvertHelper.convertDt(currentReValue);
+                    reValue = UnitConvertHelper.convertDt(currentReValue);
 
 
                     //检查是否满足检测项指标
@@ -86,9 +86,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl
                     {
                         //将当前值传递回sensitivityContentParam
                         if (type == "freq")
-                            sensitivityContentParam.ReFreq = Raldeza.Renvovio.RbFreqStandMeasure.tools.UnitConvertHelper.hzConvert(sensitivityContentParam.Freq, reValue);
+                            sensitivityContentParam.ReFreq = UnitConvertHelper.hzConvert(sensitivityContentParam.Freq, reValue);
                         else if (type == "period")
-                            sensitivityContentParam.RePeriod = Raldeza.Renvovio.RbFreqStandMeasure.tools.UnitConvertHelper.sConvert(sensitivityContentParam.Period, reValue);
+                            sensitivityContentParam.RePeriod = UnitConvertHelper.sConvert(sensitivityContentParam.Period, reValue);
 
                         sensitivityContentParam.VolTage = currentValue;
                         //当前数据保存时间
@@ -116,7 +116,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl
         /// </summary>
         /// <param name="counterCheckParam"></param>
         /// <param name="currentValue"></param>
-        private void getVOLTageValue(R_DataBase.Model.CounterCheckParam counterCheckParam, ref string currentValue)
+        private void getVOLTageValue(CounterCheckParam counterCheckParam, ref string currentValue)
         {
             if (currentValue == "0")
                 currentValue = counterCheckParam.SoEleFrequency;
@@ -139,7 +139,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl
         /// <param name="sensitivityContentParam"></param>
         /// <param name="currentValue"></param>
         /// <returns></returns>
-        private bool satisfyCheck(R_DataBase.Model.CounterCheckParam counterCheckParams, R_DevService.Dto.SensitivityContentParam sensitivityContentParam, string currentValue, string checkType)
+        private bool satisfyCheck(CounterCheckParam counterCheckParams, SensitivityContentParam sensitivityContentParam, string currentValue, string checkType)
         {
             try
             {
@@ -153,7 +153,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl
                     double threshold2 = Convert.ToDouble(counterCheckParams.FreThreshold2);
 
                     //将数据库取出的频率数据转化成HZ单位格式
-                    double settingFreq = Raldeza.Renvovio.RbFreqStandMeasure.tools.UnitConvertHelper.convertHZ(sensitivityContentParam.Freq);
+                    double settingFreq = UnitConvertHelper.convertHZ(sensitivityContentParam.Freq);
                     //将当前测试数据放置double格式中
                     double currentFreq = Convert.ToDouble(currentValue);
 
@@ -173,7 +173,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DevService.Service.Impl
                     double threshold2 = Convert.ToDouble(counterCheckParams.CycThreshold2);
 
                     //将数据库取出的周期数据转化成S单位格式
-                    double settingPeriod = Raldeza.Renvovio.RbFreqStandMeasure.tools.UnitConvertHelper.convertS(sensitivityContentParam.Period);
+                    double settingPeriod = UnitConvertHelper.convertS(sensitivityContentParam.Period);
                     //将当前测试数据放置double格式中
                     double currentPeriod = Convert.ToDouble(currentValue);
 
