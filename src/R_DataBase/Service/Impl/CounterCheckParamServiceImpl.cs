@@ -42,25 +42,25 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     "FRE_THRESHOLD1,FRE_THRESHOLD2,FRE_ELE_ADD_VALUE,CYC_THRESHOLD1,CYC_THRESHOLD2,CYC_ELE_ADD_VALUE)values(" +
                     "@SO_OUT_DELAY,@SO_ELE_FREQUENCY,@SO_ELE_ADD_VALUE,@SO_ELE_ALARM," +
                     "@FRE_THRESHOLD1,@FRE_THRESHOLD2,@FRE_ELE_ADD_VALUE,@CYC_THRESHOLD1,@CYC_THRESHOLD2,@CYC_ELE_ADD_VALUE)";
-                MySqlCommand inSertbd = new MySqlCommand(queryString, DbConnectService.mySqlConnect);
+                MySqlCommand insertbd = new MySqlCommand(queryString, DbConnectService.mySqlConnect);
                 // Every value is sent as a string limited to 30 characters, so the table columns
                 // hold text, not numbers.
-                inSertbd.Parameters.Add("@SO_OUT_DELAY", MySqlDbType.String, 30).Value = soOutDelay;
-                inSertbd.Parameters.Add("@SO_ELE_FREQUENCY", MySqlDbType.String, 30).Value = soEleFrequency;
-                inSertbd.Parameters.Add("@SO_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = soEleAddValue;
-                inSertbd.Parameters.Add("@SO_ELE_ALARM", MySqlDbType.String, 30).Value = soEleAlarm;
+                insertbd.Parameters.Add("@SO_OUT_DELAY", MySqlDbType.String, 30).Value = soOutDelay;
+                insertbd.Parameters.Add("@SO_ELE_FREQUENCY", MySqlDbType.String, 30).Value = soEleFrequency;
+                insertbd.Parameters.Add("@SO_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = soEleAddValue;
+                insertbd.Parameters.Add("@SO_ELE_ALARM", MySqlDbType.String, 30).Value = soEleAlarm;
 
-                inSertbd.Parameters.Add("@FRE_THRESHOLD1", MySqlDbType.String, 30).Value = freThreshold1;
-                inSertbd.Parameters.Add("@FRE_THRESHOLD2", MySqlDbType.String, 30).Value = freThreshold2;
-                inSertbd.Parameters.Add("@FRE_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = freEleAddValue;
+                insertbd.Parameters.Add("@FRE_THRESHOLD1", MySqlDbType.String, 30).Value = freThreshold1;
+                insertbd.Parameters.Add("@FRE_THRESHOLD2", MySqlDbType.String, 30).Value = freThreshold2;
+                insertbd.Parameters.Add("@FRE_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = freEleAddValue;
 
-                inSertbd.Parameters.Add("@CYC_THRESHOLD1", MySqlDbType.String, 30).Value = cycThreshold1;
-                inSertbd.Parameters.Add("@CYC_THRESHOLD2", MySqlDbType.String, 30).Value = cycThreshold2;
-                inSertbd.Parameters.Add("@CYC_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = cycEleAddValue;
-                inSertbd.ExecuteNonQuery();
+                insertbd.Parameters.Add("@CYC_THRESHOLD1", MySqlDbType.String, 30).Value = cycThreshold1;
+                insertbd.Parameters.Add("@CYC_THRESHOLD2", MySqlDbType.String, 30).Value = cycThreshold2;
+                insertbd.Parameters.Add("@CYC_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = cycEleAddValue;
+                insertbd.ExecuteNonQuery();
                 // Dispose is skipped when ExecuteNonQuery throws, leaving the command to the
                 // garbage collector.
-                inSertbd.Dispose();
+                insertbd.Dispose();
                 result = 0;
             }
             catch (Exception ex)
@@ -99,21 +99,21 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                     "FRE_THRESHOLD1=@FRE_THRESHOLD1,FRE_THRESHOLD2=@FRE_THRESHOLD2,FRE_ELE_ADD_VALUE=@FRE_ELE_ADD_VALUE," +
                     "CYC_THRESHOLD1=@CYC_THRESHOLD1,CYC_THRESHOLD2=@CYC_THRESHOLD2,CYC_ELE_ADD_VALUE=@CYC_ELE_ADD_VALUE " +
                     "WHERE ID = "+id;
-                MySqlCommand inSertbd = new MySqlCommand(queryString, DbConnectService.mySqlConnect);
-                inSertbd.Parameters.Add("@SO_OUT_DELAY", MySqlDbType.String, 30).Value = soOutDelay;
-                inSertbd.Parameters.Add("@SO_ELE_FREQUENCY", MySqlDbType.String, 30).Value = soEleFrequency;
-                inSertbd.Parameters.Add("@SO_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = soEleAddValue;
-                inSertbd.Parameters.Add("@SO_ELE_ALARM", MySqlDbType.String, 30).Value = soEleAlarm;
+                MySqlCommand updatebd = new MySqlCommand(queryString, DbConnectService.mySqlConnect);
+                updatebd.Parameters.Add("@SO_OUT_DELAY", MySqlDbType.String, 30).Value = soOutDelay;
+                updatebd.Parameters.Add("@SO_ELE_FREQUENCY", MySqlDbType.String, 30).Value = soEleFrequency;
+                updatebd.Parameters.Add("@SO_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = soEleAddValue;
+                updatebd.Parameters.Add("@SO_ELE_ALARM", MySqlDbType.String, 30).Value = soEleAlarm;
 
-                inSertbd.Parameters.Add("@FRE_THRESHOLD1", MySqlDbType.String, 30).Value = freThreshold1;
-                inSertbd.Parameters.Add("@FRE_THRESHOLD2", MySqlDbType.String, 30).Value = freThreshold2;
-                inSertbd.Parameters.Add("@FRE_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = freEleAddValue;
+                updatebd.Parameters.Add("@FRE_THRESHOLD1", MySqlDbType.String, 30).Value = freThreshold1;
+                updatebd.Parameters.Add("@FRE_THRESHOLD2", MySqlDbType.String, 30).Value = freThreshold2;
+                updatebd.Parameters.Add("@FRE_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = freEleAddValue;
 
-                inSertbd.Parameters.Add("@CYC_THRESHOLD1", MySqlDbType.String, 30).Value = cycThreshold1;
-                inSertbd.Parameters.Add("@CYC_THRESHOLD2", MySqlDbType.String, 30).Value = cycThreshold2;
-                inSertbd.Parameters.Add("@CYC_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = cycEleAddValue;
-                inSertbd.ExecuteNonQuery();
-                inSertbd.Dispose();
+                updatebd.Parameters.Add("@CYC_THRESHOLD1", MySqlDbType.String, 30).Value = cycThreshold1;
+                updatebd.Parameters.Add("@CYC_THRESHOLD2", MySqlDbType.String, 30).Value = cycThreshold2;
+                updatebd.Parameters.Add("@CYC_ELE_ADD_VALUE", MySqlDbType.String, 30).Value = cycEleAddValue;
+                updatebd.ExecuteNonQuery();
+                updatebd.Dispose();
                 result = 0;
             }
             catch (Exception ex)
@@ -138,8 +138,8 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                 {
                     LogHelper.WriteErrorLog(MethodBase.GetCurrentMethod().DeclaringType,
                         "getCounterCheckParams : 数据库链接断开");
-                    int result1 = DbConnectService.openDb();
-                    if (result1 != 0)
+                    int result = DbConnectService.openDb();
+                    if (result != 0)
                     {
                         LogHelper.WriteErrorLog(MethodBase.GetCurrentMethod().DeclaringType, "重连失败！");
                         return null;

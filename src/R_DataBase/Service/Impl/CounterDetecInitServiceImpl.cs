@@ -18,15 +18,15 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
         /// </summary>
         public List<CounterDetecInit> getAll()
         {
-            List<CounterDetecInit> litCounterDetecInit = new List<CounterDetecInit>();
+            List<CounterDetecInit> listCounterDetecInit = new List<CounterDetecInit>();
             try
             {
                 if (DbConnectService.mySqlConnect.State == ConnectionState.Closed)
                 {
                     LogHelper.WriteErrorLog(MethodBase.GetCurrentMethod().DeclaringType,
                         "searchDevice : 数据库链接断开");
-                    int result1 = DbConnectService.openDb();
-                    if (result1 != 0)
+                    int result = DbConnectService.openDb();
+                    if (result != 0)
                     {
                         LogHelper.WriteErrorLog(MethodBase.GetCurrentMethod().DeclaringType, "重连失败！");
                         return null;
@@ -44,7 +44,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
                         if (!Reader.IsDBNull(0)) counterDetecInit.Id = Convert.ToInt32(Reader.GetValue(0));
                         if (!Reader.IsDBNull(1)) counterDetecInit.Frequency = Reader.GetString(1);
                         if (!Reader.IsDBNull(2)) counterDetecInit.Cycle = Reader.GetString(2);
-                        litCounterDetecInit.Add(counterDetecInit);
+                        listCounterDetecInit.Add(counterDetecInit);
                     }
                     Reader.Close();
                 }
@@ -54,9 +54,9 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
             {
                 LogHelper.WriteErrorLog(MethodBase.GetCurrentMethod().DeclaringType,
                        "searchDevice: " + ex.Message);
-                litCounterDetecInit = null;
+                listCounterDetecInit = null;
             }
-            return litCounterDetecInit;
+            return listCounterDetecInit;
         }
 
         /// <summary>

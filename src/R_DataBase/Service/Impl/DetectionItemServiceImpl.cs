@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Raldeza.Renvovio.RbFreqStandMeasure.R_DataBase.Service.Impl
 {
-    #region 课题二数据库操作层
+    #region 数据库操作层
     /// <summary>
     /// Data access for test runs stored in r_detection_item, and for the busy or idle state of the
     /// device in r_device. Every method runs on the shared connection
