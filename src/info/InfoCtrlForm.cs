@@ -304,15 +304,15 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
             // The total is always refreshed with the same filters as the page query, so the label
             // and pageCount describe the current filter.
             totalCount = deviceService.getTotalCount(devName,devCode,devModel,customComp,customName,devStatus);
-            List<DeviceDto> devList2 = deviceService.searchPage(devName, devCode, devModel, customComp, customName, devStatus, page, limitCount);
-            if (devList2 != null&& devList2.Count>0) {
+            List<DeviceDto> deviceDtoList = deviceService.searchPage(devName, devCode, devModel, customComp, customName, devStatus, page, limitCount);
+            if (deviceDtoList != null&& deviceDtoList.Count>0) {
                 //计算总页数
                 pageCount = decimal.ToInt32(Math.Ceiling((decimal)totalCount / (decimal)limitCount));
                 //计算当前页码和总页数
                 ((Label)this.Controls.Find("labelPageCount", true)[0]).Text = "共 " + totalCount + " 条，每页 "+limitCount+" 条，共 " + pageCount + " 页";
                 ((Label)this.Controls.Find("labelCurrentPage", true)[0]).Text = currentPage.ToString();
                 int i = 0;
-                foreach (DeviceDto dto in devList2)
+                foreach (DeviceDto dto in deviceDtoList)
                 {
                     //每个记录序号
                     int index = (page - 1) * limitCount + i + 1;
@@ -412,8 +412,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.info
             {
                 customName = condition.Property("customName").Value.ToString();
             }
-            int count = deviceService.getTotalCount(devName, devCode, devModel, customComp, customName, devStatus);
-            return count;
+            return deviceService.getTotalCount(devName, devCode, devModel, customComp, customName, devStatus);
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tools
                 {
                     // A key that appears in the settings returns its value; a missing key returns
                     // null.
-                    return config.AppSettings.Settings[strKey].Value.ToString();
+                    return config.AppSettings.Settings[strKey].Value;
                 }
             }
             return null;
@@ -40,7 +40,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.Tools
                 Configuration config = ConfigurationManager.OpenExeConfiguration(file);
                 foreach (string key in config.AppSettings.Settings.AllKeys)
                 {
-                    string temp = config.AppSettings.Settings[key].Value.ToString();
+                    string temp = config.AppSettings.Settings[key].Value;
                     // Returns the first key whose value matches exactly; if several keys share the
                     // value, the first one found wins.
                     if (temp.Equals(value))

@@ -166,7 +166,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
             }
             catch (Exception ex)
             {
-                MessageBox.Show("数据库还原失败！\r\n" + ex.Message.ToString());
+                MessageBox.Show("数据库还原失败！\r\n" + ex.Message);
             }
         }
 

@@ -508,7 +508,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure.tools
             return sign * (Convert.ToDouble(coord.Substring(0, len)) + Convert.ToDouble(coord.Substring(len)) / 60) + "";
         }
 
-        private string BLH2XYX(string objectBLH)
+        private string BLH2XYZ(string objectBLH)
         {
             string X = "";
             string Y = "";
