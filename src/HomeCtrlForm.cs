@@ -796,7 +796,7 @@ namespace Raldeza.Renvovio.RbFreqStandMeasure
             this.label2.TabIndex = 1;
             this.label2.Text = "原子钟：";
             this.label2.TextAlign = ContentAlignment.MiddleRight;
-            this.labelBase.BackColor = Color.FromArgb(0x3f, 0x84, 0xd7);
+            this.labelBase.BackColor = this.titleBackColor;
             this.labelBase.Font = new Font("微软雅黑", 14f, FontStyle.Regular, GraphicsUnit.Pixel, 0x86);
             this.labelBase.ForeColor = Color.White;
             this.labelBase.Location = new Point(10, 10);
